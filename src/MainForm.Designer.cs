@@ -1,0 +1,354 @@
+using BelteNia.Datalayer;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteNia.Utils;
+using BelteNia.Utilities;
+using BelteNia.Utilities.ObjectUtilities;
+
+namespace BelteNia
+{
+    partial class MainForm
+    {
+        private void FillContent()
+        {
+            var counterObjects = new List<CounterObject>();
+            var text = "";
+
+            var containsCode = false;
+            foreach (var field in fieldManager.Layout.Fields)
+            {
+                if (field.FieldType == FieldType.Text)
+                {
+                    if (field.FieldContent.TextType.Equals(TextType.PromptText))
+                    {
+                        var list = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
+                        var mtb = (MetroFramework.Controls.MetroTextBox)list.FirstOrDefault();
+                        text = mtb.Text.ToString();
+                    }
+                    else if (field.FieldContent.TextType.Equals(TextType.StaticText))
+                    {
+                        text = field.DisplayText;
+                    }
+                    else if (field.FieldContent.TextType.Equals(TextType.TextList))
+                    {
+                        var mcb = (MetroFramework.Controls.MetroComboBox)tableLabel.Controls.Find("comboBoxLabel" + field.VariableName, true).FirstOrDefault();
+                        text = mcb.SelectedValue.ToString();
+                    }
+                    else if (field.FieldContent.TextType.Equals(TextType.Date))
+                    {
+                        text = DateTime.Now.ToString(field.FieldRender.DateFormat);
+                    }
+                    else if (field.FieldContent.TextType.Equals(TextType.IncrementingLetter))
+                    {
+                        var list = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
+                        var mtb = list.FirstOrDefault();
+                        text = mtb.Text;
+
+                        CounterObject counterObject = new CounterObject();
+                        counterObject.IsLetter = true;
+                        counterObject.VariableName = field.VariableName;
+                        counterObjects.Add(counterObject);
+                    }
+                    else if (field.FieldContent.TextType.Equals(TextType.NumberRange))
+                    {
+                        var list = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
+                        var mtb = list.FirstOrDefault();
+                        text = mtb.Text;
+
+                        CounterObject counterObject = new CounterObject();
+                        counterObject.IsLetter = false;
+                        counterObject.ZeroPadding = field.FieldRender.ZeroPadding;
+                        counterObject.VariableName = field.VariableName;
+                        counterObjects.Add(counterObject);
+                    }
+                    else if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
+                    {
+                        text = "<Code>";
+                        containsCode = true;
+                    }
+                    else
+                    {
+                        var list = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
+                        var mtb = list.FirstOrDefault();
+                        text = mtb.Text;
+                    }
+                    bufferPrintingFields.Add(new PrintingField { VariableName = field.VariableName, Content = text});
+                }
+                else if (field.FieldType == FieldType.Code)
+                {
+                    if (field.FieldContent.CodeType.Equals(CodeType.Datamatrix))
+                    {
+                        bufferPrintingFields.Add(new PrintingField { VariableName = field.VariableName, Content = "<Code>"});
+                    }
+                    else if (field.FieldContent.CodeType.Equals(CodeType.Code128))
+                    {
+                        bufferPrintingFields.Add(new PrintingField { VariableName = field.VariableName, Content = "<Code>" });
+                    }
+                    else if (field.FieldContent.CodeType.Equals(CodeType.QrCode))
+                    {
+                        bufferPrintingFields.Add(new PrintingField { VariableName = field.VariableName, Content = "<Code>" });
+                    }
+                    else if (field.FieldContent.CodeType.Equals(CodeType.ITF25))
+                    {
+                        bufferPrintingFields.Add(new PrintingField { VariableName = field.VariableName, Content = "<Code>" });
+                    }
+                }
+            }
+            //Get numberOfElements and starting elements
+            List<RangeObject> rangeObjects = new List<RangeObject>();
+            foreach (var counter in counterObjects)
+            {
+                NumericUpDown numericUpDownTemp = (NumericUpDown)Controls.Find("numericUpDown" + counter.VariableName, true).FirstOrDefault();
+                MetroFramework.Controls.MetroTextBox metroTextBoxTemp = (MetroFramework.Controls.MetroTextBox)Controls.Find("textBoxLabel" + counter.VariableName, true).FirstOrDefault();
+                try
+                {
+                    if (!counter.IsLetter)
+                    {
+                        if (metroTextBoxTemp.Text.Equals("")) continue;
+                        rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDownTemp.Value), StartingElement = int.Parse(metroTextBoxTemp.Text) });
+                    }
+                    else
+                    {
+                        if (metroTextBoxTemp.Text.Equals("")) continue;
+                        rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDownTemp.Value), StartingElement = GenericFunctions.AddColFromLetter(metroTextBoxTemp.Text) });
+                    }
+                }
+                catch { }
+            }
+            var list1 = new List<int>();
+            var list2 = new List<int>();
+            var list3 = new List<int>();
+            List<List<int>> combinations = new List<List<int>>();
+            int cnt = 0;
+
+            //Get possible combinations
+            foreach (var ranges in rangeObjects)
+            {
+                if (cnt == 0)
+                {
+                    cnt++;
+                    for (int i = ranges.StartingElement; i < ranges.StartingElement + ranges.NumberOfElements; i++)
+                    {
+                        list1.Add(i);
+                    }
+                }
+                else if (cnt == 1)
+                {
+                    cnt++;
+                    for (int i = ranges.StartingElement; i < ranges.StartingElement + ranges.NumberOfElements; i++)
+                    {
+                        list2.Add(i);
+                    }
+                }
+                else if (cnt == 2)
+                {
+                    cnt++;
+                    for (int i = ranges.StartingElement; i < ranges.StartingElement + ranges.NumberOfElements; i++)
+                    {
+                        list3.Add(i);
+                    }
+                }
+            }
+            if(cnt == 0)
+            {
+                //"L1 Code1 + L1 Code2" -> get value of the two code variables, put them in one string
+                string content = "";
+                var printingFieldCode = new PrintingField();
+                printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
+                if(printingFieldCode != null)
+                {
+                    var field = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode.VariableName));
+                    foreach(var str in field.FieldContent.ContentList)
+                    {
+                        var printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
+                        if (printingField != null)
+                        {
+                            content += printingField.Content;
+                        }
+                        else
+                        {
+                            content += str;
+                        }
+                    }
+                    printingFieldCode.Content = content;
+                }
+                content = "";
+                var printingFieldCode2 = new PrintingField();
+                printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
+                if (printingFieldCode2 != null)
+                {
+                    var field = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode2.VariableName));
+                    foreach (var str in field.FieldContent.ContentList)
+                    {
+                        var printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
+                        if (printingField != null)
+                        {
+                            content += printingField.Content;
+                        }
+                        else
+                        {
+                            content += str;
+                        }
+                    }
+                    printingFieldCode2.Content = content;
+                }
+                if (containsCode)
+                {
+                    foreach (var field in fieldManager.Layout.Fields)
+                    {
+                        if (field.FieldType == FieldType.Text)
+                        {
+                            if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
+                            {
+                                var printingField = new PrintingField();
+                                printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
+                                var fieldTemp = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingField.VariableName));
+                                content = "";
+                                if (fieldTemp.FieldContent.ContentList != null)
+                                {
+                                    foreach (var str in fieldTemp.FieldContent.ContentList)
+                                    {
+                                        var printingField2 = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
+                                        if (printingField2 != null)
+                                        {
+                                            content += printingField2.Content;
+                                        }
+                                        else
+                                        {
+                                            content += str;
+                                        }
+                                    }
+                                }
+                                printingField.Content = content;
+                            }
+                        }
+                    }
+                }
+            }
+            else if (cnt == 1)
+            {
+                combinations = BusinessLogicUtils.AllCombinationsOf(list1);
+            }
+            else if (cnt == 2)
+            {
+                combinations = BusinessLogicUtils.AllCombinationsOf(list1, list2);
+            }
+            else if (cnt == 3)
+            {
+                combinations = BusinessLogicUtils.AllCombinationsOf(list1, list2, list3);
+            }
+
+            //Create PrintingFields with content from possible combinations
+            foreach (var combo in combinations)
+            {
+                foreach (var counter in counterObjects)
+                {
+                    if (counter.IsLetter)
+                    {
+                        bufferPrintingFields.Where(x => x.VariableName.Equals(counter.VariableName)).FirstOrDefault().Content = GenericFunctions.GetColumnName(combo.ElementAt(counterObjects.FindIndex(x => x.VariableName == counter.VariableName)) - 1);
+                    }
+                    else
+                    {
+                        if (counter.ZeroPadding)
+                        {
+                            if (combo.ElementAt(counterObjects.FindIndex(x => x.VariableName == counter.VariableName)) < 10)
+                            {
+                                bufferPrintingFields.Where(x => x.VariableName.Equals(counter.VariableName)).FirstOrDefault().Content = combo.ElementAt(counterObjects.FindIndex(x => x.VariableName == counter.VariableName)).ToString().PadLeft(2, '0');
+                            }
+                            else
+                            {
+                                bufferPrintingFields.Where(x => x.VariableName.Equals(counter.VariableName)).FirstOrDefault().Content = combo.ElementAt(counterObjects.FindIndex(x => x.VariableName == counter.VariableName)).ToString();
+                            }
+                        }
+                        else
+                        {
+                            bufferPrintingFields.Where(x => x.VariableName.Equals(counter.VariableName)).FirstOrDefault().Content = combo.ElementAt(counterObjects.FindIndex(x => x.VariableName == counter.VariableName)).ToString();
+                        }
+                    }
+                }
+                //Fill out text of the code fields
+                var content = "";
+                var printingFieldCode = new PrintingField();
+                printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
+                if (printingFieldCode != null)
+                {
+                    var field = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode.VariableName));
+                    foreach (var str in field.FieldContent.ContentList)
+                    {
+                        var printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
+                        if (printingField != null)
+                        {
+                            content += printingField.Content;
+                        }
+                        else
+                        {
+                            content += str;
+                        }
+                    }
+                    printingFieldCode.Content = content;
+                }
+                content = "";
+                var printingFieldCode2 = new PrintingField();
+                printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
+                if (printingFieldCode2 != null)
+                {
+                    var field = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode2.VariableName));
+                    foreach (var str in field.FieldContent.ContentList)
+                    {
+                        var printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
+                        if (printingField != null)
+                        {
+                            content += printingField.Content;
+                        }
+                        else
+                        {
+                            content += str;
+                        }
+                    }
+                    printingFieldCode2.Content = content;
+                }
+                if (containsCode)
+                {
+                    foreach (var field in fieldManager.Layout.Fields)
+                    {
+                        if (field.FieldType == FieldType.Text)
+                        {
+                            if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
+                            {
+                                var printingField = new PrintingField();
+                                printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
+                                var fieldTemp = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingField.VariableName));
+                                content = "";
+                                if (fieldTemp.FieldContent.ContentList != null)
+                                {
+                                    foreach (var str in fieldTemp.FieldContent.ContentList)
+                                    {
+                                        var printingField2 = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
+                                        if (printingField2 != null)
+                                        {
+                                            content += printingField2.Content;
+                                        }
+                                        else
+                                        {
+                                            content += str;
+                                        }
+                                    }
+                                }
+                                printingField.Content = content;
+                            }
+                        }
+                    }
+                }
+                PrintingLabel tempLabel = new PrintingLabel();
+                tempLabel.PrintingFieldList = ObjectCopier.Clone(bufferPrintingFields);
+                printingFieldList.Add(tempLabel);
+            }
+
+
+
+        }
+
+    }
+}
