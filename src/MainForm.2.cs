@@ -11,16 +11,12 @@ namespace BelteNia
 
 
     using MetroFramework;
-    using MetroFramework.Animation;
     using MetroFramework.Components;
 
     using BelteNia.BusinessLogic;
-    using BelteNia.BusinessLogic.Exceptions;
     using BelteNia.Datalayer;
-    using BelteNia.Exceptions;
     using BelteNia.Properties;
     using BelteNia.Utils;
-    using BelteNia.View;
     #endregion
     public partial class MainForm : global::MetroFramework.Forms.MetroForm
     {

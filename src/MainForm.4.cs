@@ -9,6 +9,8 @@ using BelteNia.Datalayer;
 using BelteNia.BusinessLogic;
 using MetroFramework.Controls;
 using BelteNia;
+using BelteNia.Utilities;
+using BelteNia.Utils;
 using System.Linq;
 
 namespace BelteNia

@@ -3,60 +3,18 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using com.google.zxing;
 using MetroFramework;
 using MetroFramework.Components;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using BelteNia.BusinessLogic;
 using BelteNia.Datalayer;
+using BelteNia.Utilities;
 
 namespace BelteNia
 {
     public partial class MainForm : MetroForm
     {
-        #region VariablesAndProperties
-
-        private int loaderMode;
-        public Object ValueSelectedProtocol;
-        #endregion VariablesAndProperties
-
-        private MetroPanel panelLabel;
-        private System.Windows.Forms.TableLayoutPanel tableLabel;
-        private MetroPanel panelLayout;
-        private System.Windows.Forms.DataGridViewButtonColumn Remove;
-        private MetroGrid gridProtocolPrintingPreview;
-        private System.Windows.Forms.TableLayoutPanel tableLineProtocol;
-        private MetroComboBox comboBoxProtocol;
-        private MetroTabControl tabControlPrinting;
-        private System.Windows.Forms.TabPage tabPageProtocolPrinting;
-        private MetroComboBox comboBoxProtocolEdit;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel21;
-        private System.Windows.Forms.TableLayoutPanel tableProtocolFieldsEdit;
-        private MetroTile tileLeft;
-        private MetroTile tileBoth;
-        private MetroTile tileRight;
-        private MetroTile tileManual;
-        private MetroGrid gridProtocolEdit;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private MetroComboBox comboBoxDateFormat;
-        private MetroComboBox comboBoxShift;
-        private MetroComboBox comboBoxDirection;
-        public MetroTile metroTileScannerStatus;
-
-        private PrintingSettings printingSettings;
-
-        public FieldManager fieldManager;
-
-        // There could be up to two codes in a label: Code1 and Code2
-        private List<PrintingField> bufferPrintingFields;
-
-        private List<string> scannerVariableList;
-
-        private bool protocols;
-        private bool protocolsModifiedFlag;
-        private bool layoutModifiedFlag;
-
         #region Helper Methods
 
 

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteNia.Utils;
 using BelteNia.Utilities;
-using BelteNia.Utilities.ObjectUtilities;
+using static BelteNia.Utilities.ObjectUtilities;
 
 namespace BelteNia
 {

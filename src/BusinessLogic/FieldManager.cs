@@ -1,5 +1,6 @@
 using BelteNia.Datalayer;
 using BelteNia.Utils;
+using BelteNia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -298,6 +299,7 @@ namespace BelteNia.BusinessLogic
             field.FieldType = FieldType.Code;
             field.FieldContent = new FieldContent();
             field.FieldContent.CodeType = CodeType.Datamatrix;
+            field.FieldContent.ContentList = new List<string>();
             // Code fields show no caption on the canvas, unlike text fields, which display their
             // label name.
             field.DisplayText = "";

@@ -8,7 +8,7 @@ namespace BelteNia.Utilities
 {
     public class XMLSerialization
     {
-        public static void xmlFileSerialize<T>(string filePath, T obj)
+        public static void XmlFileSerialize<T>(string filePath, T obj)
         {
             XmlSerializer serializer;
             XmlWriterSettings settings = new XmlWriterSettings();
@@ -38,7 +38,7 @@ namespace BelteNia.Utilities
         /// Any read or parse failure is rethrown as a plain Exception carrying the path and the
         /// inner message.
         /// </summary>
-        public static T xmlFileDeSerialize<T>(string filePath)
+        public static T XmlFileDeSerialize<T>(string filePath)
         {
             XmlSerializer serializer;
             XmlReaderSettings settings = new XmlReaderSettings();
