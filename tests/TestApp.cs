@@ -4,6 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using BelteNia.BusinessLogic;
+using BelteNia.Datalayer;
+using BelteNia.Utilities;
+using BelteNia.Utils;
 using Xunit;
 
 namespace BelteNia.Tests
@@ -31,6 +35,7 @@ namespace BelteNia.Tests
                 Directory.Delete(folder, true);
             }
             Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("WINSPOOL_OUTPUT", folder);
         }
 
         public static string AppData(string fileName)
@@ -39,15 +44,48 @@ namespace BelteNia.Tests
         }
     
         /// <summary>
-        /// Creates the main window as Program.Main does, after Reset.
+        /// Creates the main window as Program.Main does, after Reset; the layout, when given, is
+        /// the saved default layout, and the printer the one chosen before.
         /// </summary>
-        public static MainForm Start()
+        public static MainForm Start(Layout layout = null, string printer = null)
         {
             Reset();
+            if (layout != null)
+            {
+                XMLSerialization.XmlFileSerialize(AppData("default.slbl"), layout);
+            }
+            if (printer != null)
+            {
+                Settings settings = Printing.GetPrintersSettings();
+                settings.Printer = printer;
+                XMLSerialization.XmlFileSerialize(AppData("Settings.config"), settings);
+            }
             var form = new MainForm();
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>
+        /// The labels the spooler stand-in received for the Valronix printer, one string each.
+        /// </summary>
+        public static List<string> Printed()
+        {
+            string path = AppData("Valronix.prn");
+            if (!File.Exists(path))
+            {
+                return new List<string>();
+            }
+            return File.ReadAllText(path).Split(new[] { "OUTR " }, StringSplitOptions.RemoveEmptyEntries).ToList();
+        }
+
+        /// <summary>
+        /// A layout built with the program's own FieldManager.
+        /// </summary>
+        public static FieldManager Layout()
+        {
+            Reset();
+            return new FieldManager();
         }
 
         public static T Get<T>(object owner, string name)
@@ -62,21 +100,23 @@ namespace BelteNia.Tests
         }
 
         /// <summary>
-        /// Runs the action and answers each message box it opens with the next answer (OK when
-        /// none is left); returns "caption: text" of each box.
+        /// Runs the action and answers each dialog it opens with the next answer (OK when none is
+        /// left) by clicking the dialog's button for it; returns "caption: text" of each dialog.
         /// </summary>
         public static List<string> Answering(Action action, params DialogResult[] answers)
         {
             var seen = new List<string>();
-            var handled = new HashSet<Form>();
+            var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && handled.Add(f)).ToList())
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && handled.Add(f)).ToList())
                 {
-                    seen.Add(box.Text + ": " + Get<string>(box, "msgbox_text"));
+                    bool messageBox = dialog.GetType().Name == "MessageBoxForm";
+                    seen.Add(dialog.Text + ": " + (messageBox ? Get<string>(dialog, "msgbox_text") : ""));
                     DialogResult answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.OK;
-                    Get<Button[]>(box, "buttons").First(b => b != null && b.DialogResult == answer).PerformClick();
+                    IEnumerable<Button> buttons = messageBox ? Get<Button[]>(dialog, "buttons") : Descendants(dialog).OfType<Button>();
+                    buttons.First(b => b != null && (b.DialogResult == answer || b.Text.Replace("&", "") == answer.ToString())).PerformClick();
                 }
             };
             timer.Start();
@@ -89,6 +129,23 @@ namespace BelteNia.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        public static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
         }
     }
 }

@@ -144,6 +144,24 @@ namespace MetroFramework.Controls
 
     public class MetroCheckBox : CheckBox
     {
+        private CheckState raisedState = CheckState.Unchecked;
+
+        // Mono's CheckBox raises CheckStateChanged only when CheckState itself is set, not when
+        // Checked is set or the box is clicked; each change of state raises it once here.
+        protected override void OnCheckedChanged(System.EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            OnCheckStateChanged(e);
+        }
+
+        protected override void OnCheckStateChanged(System.EventArgs e)
+        {
+            if (raisedState != CheckState)
+            {
+                raisedState = CheckState;
+                base.OnCheckStateChanged(e);
+            }
+        }
     }
 
     public class MetroGrid : DataGridView
