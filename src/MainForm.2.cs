@@ -123,8 +123,8 @@ namespace BelteNia
                     DataPropertyName = field.VariableName,
                     CellTemplate = new DataGridViewTextBoxCell()
                 };
-                //insert the column before the last two columns
-                this.gridProtocolPrintingPreview.Columns.Insert(this.gridProtocolPrintingPreview.Columns.Count - 2, column);
+                //insert the column before the last two columns, or first while there are fewer
+                this.gridProtocolPrintingPreview.Columns.Insert(Math.Max(0, this.gridProtocolPrintingPreview.Columns.Count - 2), column);
             }
             else if (field.FieldContent.TextType.Equals(TextType.IncrementingLetter))
             {

@@ -90,7 +90,9 @@ namespace BelteNia.Tests
 
         public static T Get<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            const BindingFlags members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            FieldInfo field = owner.GetType().GetField(name, members);
+            return (T)(field != null ? field.GetValue(owner) : owner.GetType().GetProperty(name, members).GetValue(owner));
         }
 
         public static void Call(object owner, string handler, object sender = null, EventArgs e = null)
@@ -100,10 +102,12 @@ namespace BelteNia.Tests
         }
 
         /// <summary>
-        /// Runs the action and answers each dialog it opens with the next answer (OK when none is
-        /// left) by clicking the dialog's button for it; returns "caption: text" of each dialog.
+        /// Runs the action and answers each dialog it opens with the next answer: a DialogResult
+        /// clicks that button, a string is typed into the dialog's text box or file name before
+        /// its OK, Save or Open button is clicked (OK when no answer is left). Returns
+        /// "caption: text" of each dialog.
         /// </summary>
-        public static List<string> Answering(Action action, params DialogResult[] answers)
+        public static List<string> Answering(Action action, params object[] answers)
         {
             var seen = new List<string>();
             var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -114,9 +118,14 @@ namespace BelteNia.Tests
                 {
                     bool messageBox = dialog.GetType().Name == "MessageBoxForm";
                     seen.Add(dialog.Text + ": " + (messageBox ? Get<string>(dialog, "msgbox_text") : ""));
-                    DialogResult answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.OK;
+                    object answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.OK;
+                    if (answer is string typed)
+                    {
+                        Descendants(dialog).Last(c => c is TextBox || (c is ComboBox box && box.DropDownStyle == ComboBoxStyle.DropDown && !box.GetType().Name.StartsWith("Dir"))).Text = typed;
+                        answer = DialogResult.OK;
+                    }
                     IEnumerable<Button> buttons = messageBox ? Get<Button[]>(dialog, "buttons") : Descendants(dialog).OfType<Button>();
-                    buttons.First(b => b != null && (b.DialogResult == answer || b.Text.Replace("&", "") == answer.ToString())).PerformClick();
+                    buttons.First(b => b != null && (b.DialogResult.Equals(answer) || (answer.Equals(DialogResult.OK) ? new[] { "OK", "Save", "Open" } : new[] { answer.ToString() }).Contains(b.Text.Replace("&", "")))).PerformClick();
                 }
             };
             timer.Start();

@@ -1,0 +1,145 @@
+using BelteNia.BusinessLogic;
+using BelteNia.Datalayer;
+using MetroFramework.Controls;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BelteNia.Tests
+{
+    [Collection("App")]
+    public class LayoutTests
+    {
+        private static MainForm OpenEditor(Layout layout = null)
+        {
+            MainForm form = TestApp.Start(layout);
+            TestApp.Get<TabControl>(form, "tabControl").SelectedIndex = 1;
+            return form;
+        }
+
+        private static void Add(MainForm form, string type)
+        {
+            TestApp.Find<ComboBox>(form, "comboBoxAdd").SelectedItem = type;
+            TestApp.Find<Button>(form, "buttonAdd").PerformClick();
+        }
+
+        private static void Choose(MainForm form, string comboBox, int index)
+        {
+            var box = TestApp.Find<ComboBox>(form, comboBox);
+            box.SelectedIndex = index;
+            TestApp.Call(form, comboBox + "_SelectionChangeCommitted", box);
+        }
+
+        [Fact]
+        public void AddsTextsAndTwoCodesUpToTenFields()
+        {
+            using (MainForm form = OpenEditor())
+            {
+                Add(form, "Text");
+                Add(form, "Code");
+                Add(form, "Code");
+                Assert.DoesNotContain("Code", TestApp.Find<ComboBox>(form, "comboBoxAdd").Items.Cast<string>());
+                for (int i = 0; i < 6; i++)
+                {
+                    Add(form, "Text");
+                }
+
+                Assert.Equal(new[] { "Text1", "Text2", "Text3", "Text4", "Code1", "Code2", "Text5", "Text6", "Text7", "Text8" },
+                    form.fieldManager.Layout.Fields.Select(f => f.VariableName));
+                var canvas = TestApp.Get<Control>(form, "panelLayout");
+                Assert.Equal("GKpictureBox", canvas.Controls["Code2"].GetType().Name);
+                Assert.Equal("Text8", TestApp.Get<string>(canvas.Controls["Text8"], "NewText"));
+                Assert.Single(form.Controls.Find("buttonEditText8", true));
+            }
+        }
+    
+        private static void Edit(MainForm form, string variableName)
+        {
+            TestApp.Find<Button>(form, "buttonEdit" + variableName).PerformClick();
+            Assert.True(TestApp.Get<Control>(form, "panelLayoutEdit").Visible);
+        }
+
+        private static void Close(MainForm form)
+        {
+            TestApp.Find<Button>(form, "buttonClose").PerformClick();
+            Assert.False(TestApp.Get<Control>(form, "panelLayoutEdit").Visible);
+        }
+
+        [Fact]
+        public void EditedFieldsKeepTheirPropertiesAndRebuildThePrintingTab()
+        {
+            using (MainForm form = OpenEditor())
+            {
+                List<Field> fields = form.fieldManager.Layout.Fields;
+                var canvas = TestApp.Get<Control>(form, "panelLayout");
+
+                Edit(form, "Text1");
+                TestApp.Find<MetroTextBox>(form, "textBoxLabelName").Text = "Lot";
+                TestApp.Call(form, "textBoxLabelName_Leave", TestApp.Find<MetroTextBox>(form, "textBoxLabelName"));
+                Choose(form, "comboBoxContentType", (int)TextType.TextList);
+                var list = TestApp.Find<DataGridView>(form, "gridList");
+                Assert.True(list.Visible);
+                list.Rows.Add("L1");
+                list.Rows.Add("L2");
+                Choose(form, "comboBoxSize", 2);
+                Choose(form, "comboBoxRotation", 1);
+                TestApp.Find<MetroTextBox>(form, "textBoxX").Text = "40";
+                TestApp.Find<MetroTextBox>(form, "textBoxY").Text = "30";
+                TestApp.Call(form, "textBoxPositioning_Leave");
+                Close(form);
+                Assert.Equal("Lot", fields[0].LabelName);
+                Assert.Equal(TextType.TextList, fields[0].FieldContent.TextType);
+                Assert.Equal(new[] { "L1", "L2" }, fields[0].FieldContent.ContentList);
+                Assert.Equal(3, fields[0].FieldRender.XSize);
+                Assert.Equal(FieldOrientation.Deg90, fields[0].FieldRender.Orientation);
+                Assert.Equal(new[] { 40, 30 }, new[] { fields[0].FieldRender.XPosition, fields[0].FieldRender.YPosition });
+                Assert.Equal(new System.Drawing.Point(120 - canvas.Controls["Text1"].Width, 90), canvas.Controls["Text1"].Location);
+
+                Edit(form, "Text2");
+                Choose(form, "comboBoxContentType", (int)TextType.Date);
+                Choose(form, "comboBoxDateFormat", 6);
+                TestApp.Find<CheckBox>(form, "checkBoxHidden").Checked = true;
+                Close(form);
+                Assert.Equal("yyyy-MM-dd", fields[1].FieldRender.DateFormat);
+                Assert.True(fields[1].Hidden);
+                Assert.Equal("", TestApp.Get<string>(canvas.Controls["Text2"], "NewText"));
+
+                Edit(form, "Text3");
+                Choose(form, "comboBoxContentType", (int)TextType.NumberRange);
+                TestApp.Find<CheckBox>(form, "checkBoxZeroPadding").Checked = true;
+                Close(form);
+                Assert.True(fields[2].FieldRender.ZeroPadding);
+
+                Add(form, "Text");
+                Edit(form, "Text4");
+                Choose(form, "comboBoxContentType", (int)TextType.ConcatenateText);
+                var parts = TestApp.Find<DataGridView>(form, "gridFunctionList");
+                Assert.Contains("Lot", ((DataGridViewComboBoxColumn)parts.Columns[0]).Items.Cast<string>());
+                parts.Rows.Add("Lot");
+                parts.Rows.Add("Separator", "/");
+                Close(form);
+                Assert.Equal(new[] { "Text1", "/" }, fields[3].FieldContent.ContentList);
+
+                Add(form, "Code");
+                Edit(form, "Code1");
+                Choose(form, "comboBoxContentType", (int)CodeType.QrCode);
+                Assert.Equal(63, fields[4].FieldRender.XSize);
+                Choose(form, "comboBoxCompressionFactor", 4);
+                parts.Rows.Add("Lot");
+                Close(form);
+                Assert.Equal(CodeType.QrCode, fields[4].FieldContent.CodeType);
+                Assert.Equal(105, fields[4].FieldRender.XSize);
+                Assert.Equal(new[] { "Text1" }, fields[4].FieldContent.ContentList);
+                Assert.Equal(315, canvas.Controls["Code1"].Width);
+
+                TestApp.Get<TabControl>(form, "tabControl").SelectedIndex = 0;
+                var table = TestApp.Get<TableLayoutPanel>(form, "tableLabel");
+                Assert.Equal(new[] { "L1", "L2" }, table.Controls.Find("comboBoxLabelText1", false).OfType<ComboBox>().Single().Items.Cast<string>());
+                Assert.Single(table.Controls.Find("numericUpDownText3", false));
+                Assert.Empty(TestApp.Get<Control>(form, "panelLabel").Controls.Find("Text2", false));
+            }
+        }
+    }
+}
