@@ -260,8 +260,10 @@ namespace BelteNia
                         {
                             protocol.ProtocolName = newName;
                             // The combo boxes are refreshed before saving so they show the new
-                            // name.
+                            // name; the save looks the protocol up by that new name.
                             RefreshProtocolComboBoxes();
+                            comboBoxProtocolEdit.SelectedItem = protocol;
+                            ValueSelectedProtocol = newName;
                             SaveProtocol();
                         }
                         else

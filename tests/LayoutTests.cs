@@ -141,5 +141,64 @@ namespace BelteNia.Tests
                 Assert.Empty(TestApp.Get<Control>(form, "panelLabel").Controls.Find("Text2", false));
             }
         }
+    
+        [Fact]
+        public void DeletedFieldLeavesEditorCanvasAndCodeParts()
+        {
+            FieldManager manager = TestApp.Layout();
+            manager.AddText();
+            manager.AddText();
+            manager.AddCode().FieldContent.ContentList = new List<string> { "Text1", "-", "Text2" };
+            using (MainForm form = OpenEditor(manager.Layout))
+            {
+                var delete = TestApp.Find<Button>(form, "buttonDeleteText1");
+                Assert.Equal(new[] { "Confirm Delete: Are you sure to delete this item?" }, TestApp.Answering(delete.PerformClick, DialogResult.No));
+                Assert.Equal(3, form.fieldManager.Layout.Fields.Count);
+
+                TestApp.Answering(delete.PerformClick, DialogResult.Yes);
+
+                Assert.Equal(new[] { "Text2", "Code1" }, form.fieldManager.Layout.Fields.Select(f => f.VariableName));
+                Assert.Empty(form.Controls.Find("textBoxText1", true));
+                Assert.Empty(form.Controls.Find("buttonEditText1", true));
+                Assert.Empty(form.Controls.Find("buttonDeleteText1", true));
+                Assert.Empty(TestApp.Get<Control>(form, "panelLayout").Controls.Find("Text1", false));
+                Assert.Equal(new[] { "-", "Text2" }, form.fieldManager.Layout.Fields[1].FieldContent.ContentList);
+            }
+        }
+
+        [Fact]
+        public void LayoutsAreSavedLoadedAndMadeDefault()
+        {
+            FieldManager manager = TestApp.Layout();
+            manager.AddText();
+            manager.AddCode();
+            manager.Layout.ProtocolList.Add(new Protocol { ProtocolName = "P1" });
+            string file = TestApp.AppData("saved.slbl");
+            using (MainForm form = OpenEditor(manager.Layout))
+            {
+                TestApp.Answering(TestApp.Find<Button>(form, "buttonSave").PerformClick, file);
+                Assert.True(File.Exists(file));
+
+                TestApp.Answering(TestApp.Find<Button>(form, "buttonDeleteCode1").PerformClick, DialogResult.Yes);
+                TestApp.Answering(TestApp.Find<Button>(form, "buttonLoad").PerformClick, file);
+                Assert.Equal(new[] { "Text1", "Code1" }, form.fieldManager.Layout.Fields.Select(f => f.VariableName));
+                Assert.Equal("P1", form.fieldManager.Layout.ProtocolList.Single().ProtocolName);
+                Assert.Single(form.Controls.Find("buttonEditCode1", true));
+                Assert.Single(TestApp.Get<Control>(form, "panelLayout").Controls.Find("Code1", false));
+
+                Add(form, "Text");
+                TestApp.Answering(TestApp.Find<Button>(form, "buttonSaveDefault").PerformClick, DialogResult.Yes);
+
+                string config = TestApp.AppData("other.config");
+                File.WriteAllText(config, File.ReadAllText(TestApp.AppData("Settings.config")).Replace("<Font>3</Font>", "<Font>2</Font>"));
+                TestApp.Answering(TestApp.Find<Button>(form, "buttonLoad").PerformClick, config, DialogResult.Yes);
+                Assert.Contains("<Font>2</Font>", File.ReadAllText(TestApp.AppData("Settings.config")));
+                Assert.StartsWith("TEXT 10,15,\"2\"", form.fieldManager.GenerateLine(form.fieldManager.Layout.Fields[0]));
+            }
+            using (var form = new MainForm())
+            {
+                Assert.Equal(new[] { "Text1", "Code1", "Text2" }, form.fieldManager.Layout.Fields.Select(f => f.VariableName));
+            }
+        }
     }
 }

@@ -220,5 +220,92 @@ namespace BelteNia.Tests
                 Assert.Empty(TestApp.Printed());
             }
         }
+    
+        [Fact]
+        public void PreviewFollowsTypedAndChosenValuesAndRedrawsTheCode()
+        {
+            FieldManager manager = TestApp.Layout();
+            manager.AddText();
+            Field list = manager.AddText();
+            list.FieldContent.TextType = TextType.TextList;
+            list.FieldContent.ContentList = new List<string> { "L1", "L2" };
+            manager.AddCode().FieldContent.ContentList = new List<string> { "Text1", "-", "Text2" };
+
+            using (MainForm form = TestApp.Start(manager.Layout))
+            {
+                var preview = TestApp.Get<Control>(form, "panelLabel");
+                TestApp.Find<MetroTextBox>(form, "textBoxLabelText1").Text = "AB";
+                TestApp.Find<ComboBox>(form, "comboBoxLabelText2").SelectedIndex = 1;
+
+                Assert.Equal("AB", TestApp.Get<string>(preview.Controls["Text1"], "NewText"));
+                Assert.Equal("L2", TestApp.Get<string>(preview.Controls["Text2"], "NewText"));
+                var code = (System.Drawing.Bitmap)((PictureBox)preview.Controls["Code1"]).Image;
+                var reader = new ZXing.BarcodeReader { Options = { PureBarcode = true, TryHarder = true } };
+                Assert.Equal("AB-L2", reader.Decode(code).Text);
+            }
+        }
+
+        [Fact]
+        public void ClearEmptiesThePromptFieldsOnBothPages()
+        {
+            using (MainForm form = TestApp.Start())
+            {
+                var standard = TestApp.Find<MetroTextBox>(form, "textBoxLabelText1");
+                var protocol = TestApp.Get<TableLayoutPanel>(form, "tableLineProtocol").Controls.Find("textBoxLabelText2", false).Single();
+                standard.Text = "AB";
+                protocol.Text = "CD";
+
+                TestApp.Find<Button>(form, "buttonClearForms").PerformClick();
+
+                Assert.Equal("", standard.Text);
+                Assert.Equal("", protocol.Text);
+            }
+        }
+
+        [Fact]
+        public void ScannerDialogStoresTheFieldOrderOrSwitchesTheScannerOff()
+        {
+            using (MainForm form = TestApp.Start())
+            {
+                TestApp.Find<Button>(form, "buttonScanner").PerformClick();
+                var scanner = Application.OpenForms.OfType<ScannerForm>().Single();
+                Assert.False(form.Enabled);
+                var first = TestApp.Get<ComboBox>(scanner, "comboBoxOrder1");
+                var second = TestApp.Get<ComboBox>(scanner, "comboBoxOrder2");
+                Assert.Equal(new[] { "", "Text1", "Text2", "Text3" }, first.Items.Cast<string>());
+                TestApp.Get<TextBox>(scanner, "textBoxSeparator").Text = ";";
+                first.SelectedIndex = 3;
+                second.SelectedIndex = 1;
+                TestApp.Call(scanner, "comboBoxOrder_SelectionChangeCommitted", second);
+                Assert.Equal("Text3;Text1", TestApp.Get<Label>(scanner, "metroLabelPreview").Text);
+
+                TestApp.Get<Button>(scanner, "metroTileApply").PerformClick();
+
+                Assert.True(form.Enabled);
+                Assert.Equal(";", form.fieldManager.Layout.Delimiter);
+                Assert.Equal(new[] { "Text3", "Text1" }, form.fieldManager.Layout.ScannerList);
+                Assert.Equal("ON", form.metroTileScannerStatus.Text);
+
+                TestApp.Find<Button>(form, "buttonScanner").PerformClick();
+                scanner = Application.OpenForms.OfType<ScannerForm>().Single();
+                Assert.Equal(3, TestApp.Get<ComboBox>(scanner, "comboBoxOrder1").SelectedIndex);
+                Assert.Equal(new[] { "Warning: Do you want to disable the scanner?" },
+                    TestApp.Answering(TestApp.Get<Button>(scanner, "metroTileCancel").PerformClick, DialogResult.Yes));
+
+                Assert.True(form.Enabled);
+                Assert.Empty(form.fieldManager.Layout.ScannerList);
+                Assert.Equal("OFF", form.metroTileScannerStatus.Text);
+            }
+        }
+
+        [Fact]
+        public void InstallingSaysSoWhenTheValronixPrinterExists()
+        {
+            using (MainForm form = TestApp.Start())
+            {
+                TestApp.Get<TabControl>(form, "tabControl").SelectedIndex = 1;
+                Assert.Equal(new[] { ": Drivers already installed" }, TestApp.Answering(TestApp.Find<Button>(form, "metroTile7").PerformClick));
+            }
+        }
     }
 }
