@@ -251,6 +251,7 @@ namespace BelteNia
             this.tableSelection.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableSelection.Name = "tableSelection";
             this.tableSelection.RowCount = 1;
+            this.tableSelection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // buttonSelectPrinter
             // 
@@ -286,6 +287,7 @@ namespace BelteNia
             this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel6.Name = "tableLayoutPanel6";
             this.tableLayoutPanel6.RowCount = 1;
+            this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // tileLeft
             // 
@@ -327,6 +329,7 @@ namespace BelteNia
             this.tableLayoutPrintingCopies.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPrintingCopies.Name = "tableLayoutPrintingCopies";
             this.tableLayoutPrintingCopies.RowCount = 1;
+            this.tableLayoutPrintingCopies.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // metroTile1
             // 
@@ -383,6 +386,7 @@ namespace BelteNia
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.RowCount = 1;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // buttonScanner
             // 
@@ -415,6 +419,7 @@ namespace BelteNia
             this.tableLayoutPanel18.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel18.Name = "tableLayoutPanel18";
             this.tableLayoutPanel18.RowCount = 1;
+            this.tableLayoutPanel18.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // textBoxScannerAutoFill
             // 
@@ -451,6 +456,7 @@ namespace BelteNia
             this.tablePrintingProtocol.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tablePrintingProtocol.Name = "tablePrintingProtocol";
             this.tablePrintingProtocol.RowCount = 1;
+            this.tablePrintingProtocol.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // tableLayoutPanel14
             // 
@@ -562,6 +568,7 @@ namespace BelteNia
             this.tableLayoutPanel19.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel19.Name = "tableLayoutPanel19";
             this.tableLayoutPanel19.RowCount = 1;
+            this.tableLayoutPanel19.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // textBoxScannerAutoFillProtocol
             // 
@@ -969,6 +976,7 @@ namespace BelteNia
             this.tableLayoutPanelManager.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelManager.Name = "tableLayoutPanelManager";
             this.tableLayoutPanelManager.RowCount = 1;
+            this.tableLayoutPanelManager.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // buttonLoad
             // 
@@ -1023,6 +1031,7 @@ namespace BelteNia
             this.tableLayoutPanel15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel15.Name = "tableLayoutPanel15";
             this.tableLayoutPanel15.RowCount = 1;
+            this.tableLayoutPanel15.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // metroLabel1
             // 
@@ -1099,6 +1108,7 @@ namespace BelteNia
             this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             this.tableLayoutPanel3.RowCount = 1;
+            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // metroLabel27
             // 
@@ -1128,6 +1138,7 @@ namespace BelteNia
             this.tableLayoutPanel21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel21.Name = "tableLayoutPanel21";
             this.tableLayoutPanel21.RowCount = 1;
+            this.tableLayoutPanel21.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // comboBoxProtocolEdit
             // 
