@@ -446,12 +446,13 @@ namespace BelteNia
             myLabel.MouseMove += LabelMouseMove;
             myLabel.MouseUp += LabelMouseUp;
 
-            // Hidden text fields still get a label built but it is never added to the panel, so
-            // lookups by name will not find it.
-            if (field.Hidden == false)
+            // A hidden text field's label shows nothing, as after ticking Hidden, but stays on the
+            // panel so the field can still be selected and edited.
+            if (field.Hidden)
             {
-                panelLayout.Controls.Add(myLabel);
+                myLabel.NewText = "";
             }
+            panelLayout.Controls.Add(myLabel);
         }
         private void DeleteLabelFromField(Field field)
         {

@@ -200,5 +200,26 @@ namespace BelteNia.Tests
                 Assert.Equal(new[] { "Text1", "Code1", "Text2" }, form.fieldManager.Layout.Fields.Select(f => f.VariableName));
             }
         }
+    
+        [Fact]
+        public void HiddenFieldOfASavedLayoutCanBeShownAgain()
+        {
+            FieldManager manager = TestApp.Layout();
+            manager.AddText().Hidden = true;
+            using (MainForm form = OpenEditor(manager.Layout))
+            {
+                var label = TestApp.Get<Control>(form, "panelLayout").Controls["Text1"];
+                Assert.Equal("", TestApp.Get<string>(label, "NewText"));
+
+                Edit(form, "Text1");
+                var hidden = TestApp.Find<CheckBox>(form, "checkBoxHidden");
+                Assert.True(hidden.Checked);
+                hidden.Checked = false;
+                Close(form);
+
+                Assert.False(form.fieldManager.Layout.Fields[0].Hidden);
+                Assert.Equal("Text1", TestApp.Get<string>(label, "NewText"));
+            }
+        }
     }
 }
