@@ -220,15 +220,11 @@ namespace BelteNia.Tests
                 Assert.Empty(TestApp.Printed());
             }
         }
-    
+
         [Fact]
         public void PreviewFollowsTypedAndChosenValuesAndRedrawsTheCode()
         {
-            FieldManager manager = TestApp.Layout();
-            manager.AddText();
-            Field list = manager.AddText();
-            list.FieldContent.TextType = TextType.TextList;
-            list.FieldContent.ContentList = new List<string> { "L1", "L2" };
+            FieldManager manager = TestApp.PromptAndList();
             manager.AddCode().FieldContent.ContentList = new List<string> { "Text1", "-", "Text2" };
 
             using (MainForm form = TestApp.Start(manager.Layout))

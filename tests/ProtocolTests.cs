@@ -15,11 +15,7 @@ namespace BelteNia.Tests
         [Fact]
         public void ProtocolsAreAddedEditedSavedRenamedAndRemoved()
         {
-            FieldManager manager = TestApp.Layout();
-            manager.AddText();
-            Field list = manager.AddText();
-            list.FieldContent.TextType = TextType.TextList;
-            list.FieldContent.ContentList = new List<string> { "L1", "L2" };
+            FieldManager manager = TestApp.PromptAndList();
             manager.AddText().FieldContent.TextType = TextType.NumberRange;
 
             using (MainForm form = TestApp.Start(manager.Layout))

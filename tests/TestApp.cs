@@ -88,6 +88,19 @@ namespace BelteNia.Tests
             return new FieldManager();
         }
 
+        /// <summary>
+        /// Prompt text Text1 and the text list Text2 with the entries L1 and L2.
+        /// </summary>
+        public static FieldManager PromptAndList()
+        {
+            FieldManager manager = Layout();
+            manager.AddText();
+            Field list = manager.AddText();
+            list.FieldContent.TextType = TextType.TextList;
+            list.FieldContent.ContentList = new List<string> { "L1", "L2" };
+            return manager;
+        }
+
         public static T Get<T>(object owner, string name)
         {
             const BindingFlags members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
