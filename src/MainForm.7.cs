@@ -448,11 +448,14 @@ namespace BelteNia
             // DataSource is set to null before the members and the list are assigned again, so the
             // combo box rebinds to the current ProtocolList.
             this.comboBoxProtocolEdit.DataSource = null;
+            this.comboBoxProtocol.DataSource = null;
+            // Both combo boxes share the form's currency manager of ProtocolList; Refresh brings
+            // its position back inside the list after a protocol was removed from it.
+            ((CurrencyManager)this.BindingContext[this.fieldManager.Layout.ProtocolList]).Refresh();
             this.comboBoxProtocolEdit.ValueMember = "ProtocolName";
             this.comboBoxProtocolEdit.DisplayMember = "ProtocolName";
             this.comboBoxProtocolEdit.DataSource = this.fieldManager.Layout.ProtocolList;
 
-            this.comboBoxProtocol.DataSource = null;
             this.comboBoxProtocol.ValueMember = "ProtocolName";
             this.comboBoxProtocol.DisplayMember = "ProtocolName";
             this.comboBoxProtocol.DataSource = this.fieldManager.Layout.ProtocolList;

@@ -50,6 +50,13 @@ namespace BelteNia.Tests
                 TestApp.Answering(TestApp.Find<Button>(form, "buttonProtocolRename").PerformClick, "P2");
                 Assert.Equal("P2", FieldManager.GetLayout(TestApp.AppData("default.slbl")).ProtocolList.Single().ProtocolName);
 
+                // Removing the second of two protocols chooses and shows the first.
+                TestApp.Answering(add.PerformClick, "P3");
+                TestApp.Answering(TestApp.Find<Button>(form, "buttonProtocolRemove").PerformClick, DialogResult.Yes);
+                Assert.Equal("P2", TestApp.Find<ComboBox>(form, "comboBoxProtocolEdit").Text);
+                Assert.Equal(2, grid.Rows.Count - 1);
+                Assert.Equal("P2", FieldManager.GetLayout(TestApp.AppData("default.slbl")).ProtocolList.Single().ProtocolName);
+
                 TestApp.Answering(TestApp.Find<Button>(form, "buttonProtocolRemove").PerformClick, DialogResult.Yes);
                 Assert.Empty(FieldManager.GetLayout(TestApp.AppData("default.slbl")).ProtocolList);
                 Assert.False(TestApp.Get<Control>(form, "tableLayoutPanel21").Visible);
