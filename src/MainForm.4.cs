@@ -809,7 +809,7 @@ namespace BelteNia
         {
             if (e.KeyCode == Keys.Return)
             {
-                PopulateFields();
+                LoadProtocolPrinting(comboBoxProtocol.SelectedIndex);
                 scannerCharacter = textBoxScannerAutoFillProtocol.Text;
                 // Same fill, clear and optional print sequence as the main scanner box, but for
                 // protocol printing.

@@ -318,9 +318,9 @@ namespace BelteNia
         private void buttonScanner_Click(object sender, EventArgs e)
         {
             var scanner = new ScannerForm(this);
-            // Fields are populated before the scanner form receives the variable list, so the list
-            // it shows is current.
-            PopulateFields();
+            // Fields are rebuilt before the scanner form receives the variable list, so the list
+            // it shows is current; the chosen protocol is loaded again into the rebuilt grid.
+            LoadProtocolPrinting(comboBoxProtocol.SelectedIndex);
             scanner.Show();
             // The main form is disabled while the scanner form is open; the scanner form is given
             // this form so it can re-enable it.

@@ -172,6 +172,10 @@ namespace BelteNia.Tests
                 scan.Text = "AB;CD";
                 TestApp.Call(form, "textBoxScannerAutoFillProtocol_KeyDown", scan, new KeyEventArgs(Keys.Return));
 
+                var prompts = TestApp.Get<TableLayoutPanel>(form, "tableLineProtocol").Controls.OfType<MetroTextBox>();
+                Assert.Equal(new[] { "textBoxLabelText1", "textBoxLabelText3" }, prompts.Select(box => box.Name));
+                var columns = TestApp.Find<DataGridView>(form, "gridProtocolPrintingPreview").Columns.Cast<DataGridViewColumn>();
+                Assert.Equal(new[] { "Cartridge", "Text1", "Text2", "Text3" }, columns.Select(column => (string)column.Tag).OrderBy(tag => tag));
                 List<string> labels = TestApp.Printed();
                 Assert.Equal(2, labels.Count);
                 Assert.All(labels, label => Assert.Contains("\"AB\"", label));
@@ -281,6 +285,8 @@ namespace BelteNia.Tests
                 Assert.Equal(";", form.fieldManager.Layout.Delimiter);
                 Assert.Equal(new[] { "Text3", "Text1" }, form.fieldManager.Layout.ScannerList);
                 Assert.Equal("ON", form.metroTileScannerStatus.Text);
+                var table = TestApp.Get<TableLayoutPanel>(form, "tableLabel");
+                Assert.All(new[] { "Text1", "Text2", "Text3" }, name => Assert.Single(table.Controls.Find("textBoxLabel" + name, false)));
 
                 TestApp.Find<Button>(form, "buttonScanner").PerformClick();
                 scanner = Application.OpenForms.OfType<ScannerForm>().Single();
