@@ -277,9 +277,13 @@ namespace BelteNia
             Field field = fieldManager.Layout.Fields.Where(x => x.VariableName.Equals(comboBoxSender.Name.Substring(13))).LastOrDefault();
 
             GKlabel gKlabel = panelLabel.Controls.Find(field.VariableName, true).FirstOrDefault() as GKlabel;
-            gKlabel.NewText = comboBoxSender.SelectedItem.ToString();
-            // Layout positions are scaled by 3 for the on-screen preview.
-            gKlabel.CalculateLocationPreview(field.FieldRender.XPosition * 3, field.FieldRender.YPosition * 3);
+            // Hidden fields have no preview label; only the codes are redrawn.
+            if (!field.Hidden)
+            {
+                gKlabel.NewText = comboBoxSender.SelectedItem.ToString();
+                // Layout positions are scaled by 3 for the on-screen preview.
+                gKlabel.CalculateLocationPreview(field.FieldRender.XPosition * 3, field.FieldRender.YPosition * 3);
+            }
             UpdateCodeInLabelPanel();
         }
 
@@ -309,7 +313,7 @@ namespace BelteNia
             {
                 GKlabel gKlabel = panelLabel.Controls.Find(field.VariableName, true).FirstOrDefault() as GKlabel;
 
-                if (field.FieldContent.TextType.Equals(TextType.NumberRange))
+                if (field.FieldContent.TextType.Equals(TextType.NumberRange) && !field.Hidden)
                 {
                     if (field.FieldRender.ZeroPadding)
                     {

@@ -74,6 +74,26 @@ namespace BelteNia.Tests
         }
 
         [Fact]
+        public void HiddenCounterAndListOnlyFeedTheCode()
+        {
+            FieldManager manager = TestApp.PromptAndList();
+            manager.Layout.Fields[0].FieldContent.TextType = TextType.NumberRange;
+            manager.Layout.Fields.ForEach(field => field.Hidden = true);
+            manager.AddCode().FieldContent.ContentList = new List<string> { "Text1", "-", "Text2" };
+
+            using (MainForm form = TestApp.Start(manager.Layout, "Valronix"))
+            {
+                TestApp.Find<MetroTextBox>(form, "textBoxLabelText1").Text = "5";
+                TestApp.Find<ComboBox>(form, "comboBoxLabelText2").SelectedIndex = 1;
+                TestApp.Find<Button>(form, "tilePrint").PerformClick();
+
+                string label = TestApp.Printed().Single();
+                Assert.DoesNotContain("TEXT", label);
+                Assert.Contains("DMATRIX 50,50,10,10,c126,x1,r0,0,0,\"5-L2\"", label);
+            }
+        }
+
+        [Fact]
         public void CountersPrintEveryValueZeroPaddedAndInReverse()
         {
             FieldManager manager = TestApp.Layout();
