@@ -134,7 +134,18 @@ namespace BelteNia.Tests
                 Assert.Equal(new[] { "Text1" }, fields[4].FieldContent.ContentList);
                 Assert.Equal(315, canvas.Controls["Code1"].Width);
 
+                Add(form, "Code");
+                Edit(form, "Code2");
+                Choose(form, "comboBoxContentType", (int)CodeType.Code128);
+                Choose(form, "comboBoxRotation", 1);
+                Close(form);
+                Assert.Equal(FieldOrientation.Deg90, fields[5].FieldRender.Orientation);
+
                 TestApp.Get<TabControl>(form, "tabControl").SelectedIndex = 0;
+                var code = TestApp.Get<Control>(form, "panelLabel").Controls["Code2"];
+                Assert.Equal(new[] { fields[5].FieldRender.YSize * 3, fields[5].FieldRender.XSize * 3 }, new[] { code.Width, code.Height });
+                Assert.NotEqual(code.Width, code.Height);
+                Assert.True(form.Visible);
                 var table = TestApp.Get<TableLayoutPanel>(form, "tableLabel");
                 Assert.Equal(new[] { "L1", "L2" }, table.Controls.Find("comboBoxLabelText1", false).OfType<ComboBox>().Single().Items.Cast<string>());
                 Assert.Single(table.Controls.Find("numericUpDownText3", false));

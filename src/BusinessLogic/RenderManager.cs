@@ -10,6 +10,21 @@ namespace BelteNia.BusinessLogic{
     class RenderManager
     {
         /// <summary>
+        /// ZXing's writer, handing back a copy of each code bitmap: libgdiplus neither paints nor
+        /// turns (RotateFlip) the bitmap ZXing returns, while a copy with the same pixels it does.
+        /// </summary>
+        private class BarcodeWriter : ZXing.BarcodeWriter
+        {
+            public new Bitmap Write(string contents)
+            {
+                using (Bitmap written = base.Write(contents))
+                {
+                    return new Bitmap(written);
+                }
+            }
+        }
+
+        /// <summary>
         /// Error correction level H with no margin; image size comes from the picture box.
         /// </summary>
         public static Bitmap RenderQrCode(GKpictureBox pictureBox, string content) {
