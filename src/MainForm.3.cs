@@ -416,7 +416,7 @@ namespace BelteNia
             }
 
             // Only runs when going on the Print tab
-            if (tabControl.SelectedIndex == 1)
+            if (tabControl.SelectedIndex == 0)
             {
                 try
                 {

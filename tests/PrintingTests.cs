@@ -166,6 +166,9 @@ namespace BelteNia.Tests
             using (MainForm form = TestApp.Start(WithProtocol(), "Valronix"))
             {
                 ChooseProtocol(form);
+                var tabs = TestApp.Get<TabControl>(form, "tabControl");
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
                 Assert.Equal(2, TestApp.Find<DataGridView>(form, "gridProtocolPrintingPreview").Rows.Count);
                 TestApp.Get<TableLayoutPanel>(form, "tableLineProtocol").Controls.Find("textBoxLabelText1", false).Single().Text = "AB";
 
