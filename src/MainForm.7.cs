@@ -306,7 +306,9 @@ namespace BelteNia
                     {
                         Control[] cs = tableLabel.Controls.Find("textBoxLabel" + fieldManager.Layout.ScannerList.ElementAt(i), true);
                         MetroTextBox t = (MetroTextBox)cs.FirstOrDefault();
-                        t.Text = scanner[i];
+                        // A blank scanner slot names no box, and its piece is skipped.
+                        if (t != null)
+                            t.Text = scanner[i];
                     }
                 }
                 catch
@@ -332,7 +334,9 @@ namespace BelteNia
                     {
                         Control[] cs = tableLineProtocol.Controls.Find("textBoxLabel" + fieldManager.Layout.ScannerList.ElementAt(i), true);
                         MetroTextBox t = (MetroTextBox)cs.FirstOrDefault();
-                        t.Text = scanner[i];
+                        // A blank scanner slot names no box, and its piece is skipped.
+                        if (t != null)
+                            t.Text = scanner[i];
                     }
                 }
                 catch

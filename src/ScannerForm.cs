@@ -151,11 +151,12 @@ namespace BelteNia
 
         private void metroTileCancel_Click(object sender, EventArgs e)
         {
-            mainForm.DisableScanner();
-            // Both answers close the dialog, but only Yes re-enables and activates the main form.
+            // Both answers close the dialog and give the main form back; only Yes disables the
+            // scanner.
             DialogResult result = MessageBox.Show("Do you want to disable the scanner?", "Warning", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
+                mainForm.DisableScanner();
                 this.Close();
                 mainForm.Enabled = true;
                 mainForm.Activate();
@@ -163,6 +164,8 @@ namespace BelteNia
             else if (result == DialogResult.No)
             {
                 this.Close();
+                mainForm.Enabled = true;
+                mainForm.Activate();
             }
         }
 
@@ -179,12 +182,12 @@ namespace BelteNia
             {
                 try
                 {
-                    // If no field has the selected label name, Find returns null and the exception
-                    // is swallowed. That slot is skipped, and the fields chosen after it move up
-                    // one position.
+                    // If no field has the selected label name, as for the blank entry, Find
+                    // returns null and the slot keeps an empty name, so the fields chosen after it
+                    // stay in the positions the preview shows.
                     mainForm.fieldManager.Layout.ScannerList.Add(mainForm.fieldManager.Layout.Fields.Find(x => x.LabelName == comboBoxOrder1.SelectedItem.ToString()).VariableName);
                 }
-                catch { }
+                catch { mainForm.fieldManager.Layout.ScannerList.Add(""); }
             }
             if (comboBoxOrder2.SelectedItem != null)
             {
@@ -192,7 +195,7 @@ namespace BelteNia
                 {
                     mainForm.fieldManager.Layout.ScannerList.Add(mainForm.fieldManager.Layout.Fields.Find(x => x.LabelName == comboBoxOrder2.SelectedItem.ToString()).VariableName);
                 }
-                catch { }
+                catch { mainForm.fieldManager.Layout.ScannerList.Add(""); }
             }
             if (comboBoxOrder3.SelectedItem != null)
             {
@@ -202,6 +205,7 @@ namespace BelteNia
                 }
                 catch (Exception)
                 {
+                    mainForm.fieldManager.Layout.ScannerList.Add("");
                 }
             }
             if (comboBoxOrder4.SelectedItem != null)
@@ -212,6 +216,7 @@ namespace BelteNia
                 }
                 catch (Exception)
                 {
+                    mainForm.fieldManager.Layout.ScannerList.Add("");
                 }
             }
             if (comboBoxOrder5.SelectedItem != null)
@@ -222,6 +227,7 @@ namespace BelteNia
                 }
                 catch (Exception)
                 {
+                    mainForm.fieldManager.Layout.ScannerList.Add("");
                 }
             }
             if (comboBoxOrder6.SelectedItem != null)
@@ -232,6 +238,7 @@ namespace BelteNia
                 }
                 catch (Exception)
                 {
+                    mainForm.fieldManager.Layout.ScannerList.Add("");
                 }
             }
             mainForm.metroTileScannerStatus.Style = MetroFramework.MetroColorStyle.Lime;

@@ -294,26 +294,37 @@ namespace BelteNia.Tests
                 var scanner = Application.OpenForms.OfType<ScannerForm>().Single();
                 Assert.False(form.Enabled);
                 var first = TestApp.Get<ComboBox>(scanner, "comboBoxOrder1");
-                var second = TestApp.Get<ComboBox>(scanner, "comboBoxOrder2");
+                var third = TestApp.Get<ComboBox>(scanner, "comboBoxOrder3");
                 Assert.Equal(new[] { "", "Text1", "Text2", "Text3" }, first.Items.Cast<string>());
                 TestApp.Get<TextBox>(scanner, "textBoxSeparator").Text = ";";
                 first.SelectedIndex = 3;
-                second.SelectedIndex = 1;
-                TestApp.Call(scanner, "comboBoxOrder_SelectionChangeCommitted", second);
-                Assert.Equal("Text3;Text1", TestApp.Get<Label>(scanner, "metroLabelPreview").Text);
+                TestApp.Get<ComboBox>(scanner, "comboBoxOrder2").SelectedIndex = 0;
+                third.SelectedIndex = 1;
+                TestApp.Call(scanner, "comboBoxOrder_SelectionChangeCommitted", third);
+                Assert.Equal("Text3;;Text1", TestApp.Get<Label>(scanner, "metroLabelPreview").Text);
 
                 TestApp.Get<Button>(scanner, "metroTileApply").PerformClick();
 
                 Assert.True(form.Enabled);
                 Assert.Equal(";", form.fieldManager.Layout.Delimiter);
-                Assert.Equal(new[] { "Text3", "Text1" }, form.fieldManager.Layout.ScannerList);
+                Assert.Equal(new[] { "Text3", "", "Text1" }, form.fieldManager.Layout.ScannerList);
                 Assert.Equal("ON", form.metroTileScannerStatus.Text);
                 var table = TestApp.Get<TableLayoutPanel>(form, "tableLabel");
                 Assert.All(new[] { "Text1", "Text2", "Text3" }, name => Assert.Single(table.Controls.Find("textBoxLabel" + name, false)));
+                var scan = TestApp.Find<MetroTextBox>(form, "textBoxScannerAutoFill");
+                scan.Text = "a;b;c";
+                TestApp.Call(form, "textBoxScannerAutoFill_KeyDown", scan, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new[] { "c", "", "a" }, new[] { "Text1", "Text2", "Text3" }.Select(name => table.Controls["textBoxLabel" + name].Text));
 
                 TestApp.Find<Button>(form, "buttonScanner").PerformClick();
                 scanner = Application.OpenForms.OfType<ScannerForm>().Single();
-                Assert.Equal(3, TestApp.Get<ComboBox>(scanner, "comboBoxOrder1").SelectedIndex);
+                Assert.Equal(new[] { 3, 0, 1 }, new[] { "1", "2", "3" }.Select(box => TestApp.Get<ComboBox>(scanner, "comboBoxOrder" + box).SelectedIndex));
+                TestApp.Answering(TestApp.Get<Button>(scanner, "metroTileCancel").PerformClick, DialogResult.No);
+                Assert.True(form.Enabled);
+                Assert.Equal("ON", form.metroTileScannerStatus.Text);
+
+                TestApp.Find<Button>(form, "buttonScanner").PerformClick();
+                scanner = Application.OpenForms.OfType<ScannerForm>().Single();
                 Assert.Equal(new[] { "Warning: Do you want to disable the scanner?" },
                     TestApp.Answering(TestApp.Get<Button>(scanner, "metroTileCancel").PerformClick, DialogResult.Yes));
 
