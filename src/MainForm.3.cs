@@ -226,7 +226,8 @@ namespace BelteNia
         private void PrintLabel(int labelToPrint)
         {
             // Sends the same buffer labelToPrint times. A failed print is skipped, and the
-            // remaining copies are still attempted.
+            // remaining copies are still attempted; a failure is then passed on to the caller.
+            bool failed = false;
             for (int i = 0; i < labelToPrint; i++)
             {
                 try
@@ -235,8 +236,11 @@ namespace BelteNia
                 }
                 catch
                 {
+                    failed = true;
                 }
             }
+            if (failed)
+                throw new Exception("Not every copy was printed");
         }
 
         /// <summary>

@@ -37,6 +37,9 @@ namespace BelteNia
             bufferPrintingFields.Clear();
             foreach (Field field in fieldManager.Layout.Fields)
             {
+                // A field that gives no text, such as an empty text list, buffers "" rather than
+                // the previous field's text.
+                text = "";
                 if (field.FieldType == FieldType.Text)
                 {
                     if (field.FieldContent.TextType.Equals(TextType.PromptText))
@@ -89,7 +92,9 @@ namespace BelteNia
                     else if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
                     {
                         // The content of a concatenated field is not known yet. It is built in the
-                        // last pass, once every other field's value is in the buffer.
+                        // last pass, once every other field's value is in the buffer, so codes
+                        // read the placeholder, as on the printed label.
+                        text = "<Code>";
                         containsConcatenatedField = true;
                     }
                     else

@@ -97,8 +97,11 @@ namespace BelteNia
                 }
             }
             //Get numberOfElements and starting elements
+            // A counter whose box is empty is no counter and keeps its empty text, so each
+            // remaining counter lines up with its range; a start that does not parse stops the
+            // print.
             List<RangeObject> rangeObjects = new List<RangeObject>();
-            foreach (var counter in counterObjects)
+            foreach (var counter in counterObjects.ToList())
             {
                 NumericUpDown numericUpDownTemp = (NumericUpDown)Controls.Find("numericUpDown" + counter.VariableName, true).FirstOrDefault();
                 MetroFramework.Controls.MetroTextBox metroTextBoxTemp = (MetroFramework.Controls.MetroTextBox)Controls.Find("textBoxLabel" + counter.VariableName, true).FirstOrDefault();
@@ -106,16 +109,16 @@ namespace BelteNia
                 {
                     if (!counter.IsLetter)
                     {
-                        if (metroTextBoxTemp.Text.Equals("")) continue;
+                        if (metroTextBoxTemp.Text.Equals("")) { counterObjects.Remove(counter); continue; }
                         rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDownTemp.Value), StartingElement = int.Parse(metroTextBoxTemp.Text) });
                     }
                     else
                     {
-                        if (metroTextBoxTemp.Text.Equals("")) continue;
+                        if (metroTextBoxTemp.Text.Equals("")) { counterObjects.Remove(counter); continue; }
                         rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDownTemp.Value), StartingElement = GenericFunctions.AddColFromLetter(metroTextBoxTemp.Text) });
                     }
                 }
-                catch { }
+                catch { throw; }
             }
             var list1 = new List<int>();
             var list2 = new List<int>();
@@ -237,7 +240,8 @@ namespace BelteNia
             }
             else if (cnt == 3)
             {
-                combinations = BusinessLogicUtils.AllCombinationsOf(list1, list2, list3);
+                // Ranges past the third are combined too, one list each.
+                combinations = BusinessLogicUtils.AllCombinationsOf(new[] { list1, list2, list3 }.Concat(rangeObjects.Skip(3).Select(r => Enumerable.Range(r.StartingElement, r.NumberOfElements).ToList())).ToArray());
             }
 
             //Create PrintingFields with content from possible combinations

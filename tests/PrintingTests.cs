@@ -121,8 +121,39 @@ namespace BelteNia.Tests
             }
         }
 
+        [Fact]
+        public void EveryFilledCounterIsCombinedAndABadStartPrintsNothing()
+        {
+            FieldManager manager = TestApp.Layout();
+            for (int i = 0; i < 4; i++)
+            {
+                manager.AddText().FieldContent.TextType = TextType.NumberRange;
+            }
+
+            using (MainForm form = TestApp.Start(manager.Layout, "Valronix"))
+            {
+                TestApp.Find<CheckBox>(form, "checkBoxText1").Checked = true;
+                TestApp.Find<NumericUpDown>(form, "numericUpDownText1").Value = 2;
+                TestApp.Find<NumericUpDown>(form, "numericUpDownText4").Value = 2;
+                Button print = TestApp.Find<Button>(form, "tilePrint");
+                Assert.Empty(TestApp.Answering(print.PerformClick));
+                Assert.Equal(new[] { "1111", "1112", "2111", "2112" }, Values(TestApp.Printed()));
+
+                File.Delete(TestApp.AppData("Valronix.prn"));
+                TestApp.Find<MetroTextBox>(form, "textBoxLabelText1").Text = "";
+                Assert.Empty(TestApp.Answering(print.PerformClick));
+                Assert.Equal(new[] { "111", "112" }, Values(TestApp.Printed()));
+
+                File.Delete(TestApp.AppData("Valronix.prn"));
+                TestApp.Find<MetroTextBox>(form, "textBoxLabelText1").Text = "x";
+                new[] { "Text2", "Text3", "Text4" }.ToList().ForEach(name => TestApp.Find<MetroTextBox>(form, "textBoxLabel" + name).Text = "");
+                Assert.Equal(new[] { ": Please insert all the required fields" }, TestApp.Answering(print.PerformClick));
+                Assert.Empty(TestApp.Printed());
+            }
+        }
+
         /// <summary>
-        /// The two TEXT values of each label, joined.
+        /// The TEXT values of each label, joined.
         /// </summary>
         private static IEnumerable<string> Values(List<string> labels)
         {
@@ -252,7 +283,8 @@ namespace BelteNia.Tests
         public void PreviewFollowsTypedAndChosenValuesAndRedrawsTheCode()
         {
             FieldManager manager = TestApp.PromptAndList();
-            manager.AddCode().FieldContent.ContentList = new List<string> { "Text1", "-", "Text2" };
+            manager.AddConcatenateText().FieldContent.ContentList = new List<string> { "Text1" };
+            manager.AddCode().FieldContent.ContentList = new List<string> { "Text1", "-", "Text2", "Text3" };
 
             using (MainForm form = TestApp.Start(manager.Layout))
             {
@@ -264,7 +296,8 @@ namespace BelteNia.Tests
                 Assert.Equal("L2", TestApp.Get<string>(preview.Controls["Text2"], "NewText"));
                 var code = (System.Drawing.Bitmap)((PictureBox)preview.Controls["Code1"]).Image;
                 var reader = new ZXing.BarcodeReader { Options = { PureBarcode = true, TryHarder = true } };
-                Assert.Equal("AB-L2", reader.Decode(code).Text);
+                Assert.Equal("AB-L2<Code>", reader.Decode(code).Text);
+                Assert.Equal("AB", TestApp.Get<string>(preview.Controls["Text3"], "NewText"));
             }
         }
 
