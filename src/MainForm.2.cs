@@ -218,9 +218,11 @@ namespace BelteNia
 
                 foreach (var protocolField in protocolLabel.ProtocolFields)
                 {
-                    // A variable name with no matching grid column is not checked here, so the
-                    // cell indexing below relies on every protocol field having a column.
+                    // A protocol field whose layout field was deleted has no grid column and is
+                    // left out.
                     var columnIndex = BusinessLogicUtils.GetColumnIndexByName(this.gridProtocolPrintingPreview, protocolField.VariableName);
+                    if (columnIndex == -1)
+                        continue;
                     // An empty Content still writes an empty string, so every field column of the
                     // new row ends up with a value.
                     if (protocolField.Content != "")
@@ -273,17 +275,20 @@ namespace BelteNia
 
                         foreach (var protocolField in protocolLabel.ProtocolFields)
                         {
+                            tableColumn = null;
                             foreach (var field in this.fieldManager.Layout.Fields)
                             {
                                 if (field.VariableName.Equals(protocolField.VariableName))
                                 {
-                                    // Only a layout field with a matching variable name is taken;
-                                    // otherwise tableColumn keeps the previous match, or the empty
-                                    // Field made at the start.
+                                    // Only a layout field with a matching variable name is taken.
                                     tableColumn = field;
                                     break;
                                 }
                             }
+                            // A protocol field that no layout field matches has no column and is
+                            // left out.
+                            if (tableColumn == null)
+                                continue;
                             var columnIndex = BusinessLogicUtils.GetColumnIndexByName(this.gridProtocolEdit, protocolField.VariableName);
                             if (columnIndex == -1)
                             {
@@ -330,10 +335,10 @@ namespace BelteNia
             }
             catch (Exception)
             {
-
+                MessageBox.Show("The printing protocol could not be loaded completely", "ERROR:");
             }
-            // The flag is reset after loading, even when an exception was swallowed above, so
-            // filling the grid is not treated as a user change.
+            // The flag is reset after loading, even when loading failed above, so filling the
+            // grid is not treated as a user change.
             protocolsModifiedFlag = false;
         }
         #endregion

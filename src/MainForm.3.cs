@@ -444,7 +444,7 @@ namespace BelteNia
                     ValueSelectedProtocol = comboBoxProtocolEdit.SelectedValue;
 
                     // The protocol is looked up using the index selected on the edit combo box.
-                    if (!(comboBoxProtocol.SelectedIndex < 0))
+                    if (!(comboBoxProtocolEdit.SelectedIndex < 0))
                     {
                         ValueSelectedProtocol = comboBoxProtocolEdit.SelectedValue;
                         Protocol protocol = fieldManager.Layout.ProtocolList.ElementAt(comboBoxProtocolEdit.SelectedIndex);
@@ -544,13 +544,14 @@ namespace BelteNia
 
                 try
                 {
-                    // If filling fails, the rows already queued before the failure are still
-                    // printed by the loop below.
+                    // If filling fails, nothing is printed, not even the rows queued before the
+                    // failure.
                     FillContentProtocol();
                 }
                 catch
                 {
                     MessageBox.Show("Please insert all the required fields");
+                    return;
                 }
 
                 foreach (PrintingLabel printingLabel in printingFieldList)

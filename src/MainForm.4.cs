@@ -776,13 +776,12 @@ namespace BelteNia
                     ResetFields();
                     RefreshProtocolComboBoxes();
                     PopulateFields();
-                    // This reads comboBoxProtocolEdit for the value and index, while the guard
-                    // checks comboBoxProtocol; the protocol indices must stay in line for the
-                    // lookup to hit the right entry.
+                    // The printing preview is reloaded with the protocol chosen on the printing
+                    // page's combo box.
                     ValueSelectedProtocol = comboBoxProtocolEdit.SelectedValue;
                     if (comboBoxProtocol.SelectedIndex >= 0)
                     {
-                        Protocol protocol = fieldManager.Layout.ProtocolList.ElementAt(comboBoxProtocolEdit.SelectedIndex);
+                        Protocol protocol = fieldManager.Layout.ProtocolList.ElementAt(comboBoxProtocol.SelectedIndex);
                         LoadProtocol(protocol);
                     }
                 }

@@ -680,9 +680,13 @@ namespace BelteNia
                     // The whole layout file is written, with all protocols in it, not only the
                     // edited one.
                     this.fieldManager.SaveLayout(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LorvaZa\\Valronix Duo Tools\\default.slbl");
+                    MessageBox.Show("Printing protocol saved");
+                    this.protocolsModifiedFlag = false;
                 }
-                MessageBox.Show("Printing protocol saved");
-                this.protocolsModifiedFlag = false;
+                else
+                {
+                    MessageBox.Show("No printing protocol selected", "ERROR:");
+                }
                 // The current selection is remembered so the next save goes to the protocol now
                 // shown.
                 this.ValueSelectedProtocol = this.comboBoxProtocolEdit.SelectedValue;

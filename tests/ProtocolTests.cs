@@ -62,5 +62,38 @@ namespace BelteNia.Tests
                 Assert.False(TestApp.Get<Control>(form, "tableLayoutPanel21").Visible);
             }
         }
+
+        [Fact]
+        public void FieldDeletedFromTheLayoutIsLeftOutOfItsProtocol()
+        {
+            FieldManager manager = TestApp.PromptAndList();
+            Field other = manager.AddText();
+            other.FieldContent.TextType = TextType.TextList;
+            other.FieldContent.ContentList = new List<string> { "M1" };
+            var label = new ProtocolLabel { Mode = CartridgeMode.Left };
+            label.ProtocolFields.Add(new ProtocolField { VariableName = "Text2", Content = "L2", IsEditableInProtocol = true });
+            label.ProtocolFields.Add(new ProtocolField { VariableName = "Text3", Content = "M1" });
+            var protocol = new Protocol { ProtocolName = "P1" };
+            protocol.ProtocolLabelList.Add(label);
+            manager.Layout.ProtocolList.Add(protocol);
+
+            using (MainForm form = TestApp.Start(manager.Layout, "Valronix"))
+            {
+                var tabs = TestApp.Get<TabControl>(form, "tabControl");
+                tabs.SelectedIndex = 1;
+                TestApp.Answering(TestApp.Find<Button>(form, "buttonDeleteText3").PerformClick, DialogResult.Yes);
+                tabs.SelectedIndex = 2;
+                var grid = TestApp.Find<DataGridView>(form, "gridProtocolEdit");
+                Assert.Equal(-1, BusinessLogicUtils.GetColumnIndexByName(grid, "Text3"));
+                Assert.Equal("L2", grid.Rows[0].Cells[BusinessLogicUtils.GetColumnIndexByName(grid, "Text2")].Value);
+
+                tabs.SelectedIndex = 0;
+                TestApp.Get<TabControl>(form, "tabControlPrinting").SelectedIndex = 1;
+                var protocols = TestApp.Find<ComboBox>(form, "comboBoxProtocol");
+                TestApp.Call(form, "comboBoxProtocol_SelectionChangeCommitted", protocols);
+                Assert.Empty(TestApp.Answering(TestApp.Find<Button>(form, "tilePrintProtocol").PerformClick));
+                Assert.Contains("\"L2\"", TestApp.Printed().Single());
+            }
+        }
     }
 }
