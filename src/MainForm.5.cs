@@ -495,10 +495,11 @@ namespace BelteNia
                     field = fieldManager.Layout.Fields
                         .Where(t => t.VariableName.Equals(selection.Name))
                         .FirstOrDefault();
-                    // A non-numeric X or Y throws and the catch leaves the field unchanged, but X
-                    // may already be saved if only Y fails.
+                    // A non-numeric X or Y throws and the catch leaves the field unchanged; Y is
+                    // read first so X is not saved alone.
+                    int yPosition = int.Parse(textBoxY.Text);
                     field.FieldRender.XPosition = int.Parse(textBoxX.Text);
-                    field.FieldRender.YPosition = int.Parse(textBoxY.Text);
+                    field.FieldRender.YPosition = yPosition;
                     selection.CalculateLocationPreview(field.FieldRender.XPosition * 3,
                         field.FieldRender.YPosition * 3);
                 }
@@ -508,8 +509,9 @@ namespace BelteNia
                     field = fieldManager.Layout.Fields
                         .Where(x => x.VariableName.Equals(selection.Name))
                         .FirstOrDefault();
+                    int yPosition = int.Parse(textBoxY.Text);
                     field.FieldRender.XPosition = int.Parse(textBoxX.Text);
-                    field.FieldRender.YPosition = int.Parse(textBoxY.Text);
+                    field.FieldRender.YPosition = yPosition;
                     selection.CalculateLocationPreview(field.FieldRender.XPosition * 3,
                         field.FieldRender.YPosition * 3);
                 }

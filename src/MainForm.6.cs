@@ -64,8 +64,9 @@ namespace BelteNia
                         {
                             if (element.Cells[0].Value.Equals("Separator"))
                             {
-                                // A separator row stores the literal text from its second cell.
-                                field.FieldContent.ContentList.Add(element.Cells[1].Value.ToString());
+                                // A separator row stores the literal text from its second cell, an
+                                // empty one as "".
+                                field.FieldContent.ContentList.Add(Convert.ToString(element.Cells[1].Value));
                             }
                             else
                             {
@@ -300,7 +301,7 @@ namespace BelteNia
                         // sources.
                         foreach (String str in fieldManager.Layout.Fields.Where(x => x.FieldType.Equals(FieldType.Text)).Select(x => x.LabelName))
                         {
-                            if (!str.Equals(field.VariableName))
+                            if (!str.Equals(field.LabelName))
                             {
                                 this.comboBoxVariableNameGrid.Items.Add(str);
                             }

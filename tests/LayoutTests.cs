@@ -109,8 +109,15 @@ namespace BelteNia.Tests
                 Edit(form, "Text3");
                 Choose(form, "comboBoxContentType", (int)TextType.NumberRange);
                 TestApp.Find<CheckBox>(form, "checkBoxZeroPadding").Checked = true;
+                Choose(form, "comboBoxRotation", 2);
+                TestApp.Find<MetroTextBox>(form, "textBoxX").Text = "40";
+                TestApp.Find<MetroTextBox>(form, "textBoxY").Text = "30";
+                TestApp.Call(form, "textBoxPositioning_Leave");
+                Close(form);
+                Edit(form, "Text3");
                 Close(form);
                 Assert.True(fields[2].FieldRender.ZeroPadding);
+                Assert.Equal(new[] { 40, 30 }, new[] { fields[2].FieldRender.XPosition, fields[2].FieldRender.YPosition });
 
                 Add(form, "Text");
                 Edit(form, "Text4");
@@ -119,8 +126,9 @@ namespace BelteNia.Tests
                 Assert.Contains("Lot", ((DataGridViewComboBoxColumn)parts.Columns[0]).Items.Cast<string>());
                 parts.Rows.Add("Lot");
                 parts.Rows.Add("Separator", "/");
+                parts.Rows.Add("Separator");
                 Close(form);
-                Assert.Equal(new[] { "Text1", "/" }, fields[3].FieldContent.ContentList);
+                Assert.Equal(new[] { "Text1", "/", "" }, fields[3].FieldContent.ContentList);
 
                 Add(form, "Code");
                 Edit(form, "Code1");

@@ -49,6 +49,7 @@ namespace BelteNia.Datalayer{
                 e.Graphics.RotateTransform(RotateAngle);
                 e.Graphics.DrawString(NewText, Font, brush1, new RectangleF(0, 0, text.Width, text.Height));
             }
+            brush1.Dispose();
             // Resetting before base.OnPaint keeps the base drawing unrotated.
             e.Graphics.ResetTransform();
             base.OnPaint(e);
@@ -107,13 +108,12 @@ namespace BelteNia.Datalayer{
             }
         }
         /// <summary>
-        /// Gives back the anchor point from the current Location. It measures without the +10
-        /// padding MeasureText adds, so a round trip through CalculateLocationPreview can drift by
-        /// 10 pixels at 180 degrees.
+        /// Gives back the anchor point from the current Location. It measures as
+        /// CalculateLocationPreview does, so a round trip gives back the same point.
         /// </summary>
         internal void CalculateCoordinates(out int xOut, out int yOut)
         {
-            var size = TextRenderer.MeasureText(NewText, Font);
+            var size = MeasureText(NewText, Font);
             xOut = Location.X;
             yOut = Location.Y;
 
