@@ -671,13 +671,13 @@ namespace BelteNia
             {
                 return;
             }
-            var actionBook = (DataGridViewComboBoxCell)gridFunctionList.Rows[e.RowIndex].Cells[0];
+            var actionCell = (DataGridViewComboBoxCell)gridFunctionList.Rows[e.RowIndex].Cells[0];
 
-            if (actionBook.Value != null)
+            if (actionCell.Value != null)
             {
                 // Only a "Separator" row leaves its second cell editable; every other action locks
                 // it and greys it out.
-                if (!actionBook.Value.Equals("Separator"))
+                if (!actionCell.Value.Equals("Separator"))
                 {
                     gridFunctionList.Rows[e.RowIndex].Cells[1].ReadOnly = true;
                     gridFunctionList.Rows[e.RowIndex].Cells[1].Style.BackColor = Color.LightGray;

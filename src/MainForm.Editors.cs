@@ -36,16 +36,16 @@ namespace BelteNia
                         {
                             // Find searches nested children too, so the box is found even when it
                             // sits inside an inner container of the table.
-                            var tbTable1 = (MetroTextBox)tableLabel.Controls
+                            var labelTextBox = (MetroTextBox)tableLabel.Controls
                                 .Find("textBoxLabel" + field.VariableName, true)
                                 .FirstOrDefault();
-                            tbTable1.Text = "";
+                            labelTextBox.Text = "";
 
-                            var tbTable2 = (MetroTextBox)
+                            var protocolTextBox = (MetroTextBox)
                                 tableLineProtocol.Controls
                                     .Find("textBoxLabel" + field.VariableName, true)
                                     .FirstOrDefault();
-                            tbTable2.Text = "";
+                            protocolTextBox.Text = "";
                         }
                     }
                 }
@@ -88,15 +88,15 @@ namespace BelteNia
                 // same box does not add a duplicate column.
                 if (column == -1)
                 {
-                    var column1 = new DataGridViewComboBoxColumn();
-                    column1.HeaderText = field.LabelName;
-                    column1.Tag = field.VariableName;
-                    column1.DataPropertyName = field.VariableName;
-                    column1.CellTemplate = new DataGridViewComboBoxCell();
-                    column1.DataSource = field.FieldContent.ContentList;
+                    var listColumn = new DataGridViewComboBoxColumn();
+                    listColumn.HeaderText = field.LabelName;
+                    listColumn.Tag = field.VariableName;
+                    listColumn.DataPropertyName = field.VariableName;
+                    listColumn.CellTemplate = new DataGridViewComboBoxCell();
+                    listColumn.DataSource = field.FieldContent.ContentList;
                     // Inserted at position 1 so column 0 stays the cartridge mode column that
                     // DefaultValuesNeeded fills for new rows.
-                    gridProtocolEdit.Columns.Insert(1, column1);
+                    gridProtocolEdit.Columns.Insert(1, listColumn);
                     // Any column change marks the protocols as modified so switching protocol will
                     // prompt to save.
                     protocolsModifiedFlag = true;
@@ -385,7 +385,7 @@ namespace BelteNia
         {
             // The preview is drawn at three times the field units; for example XSize 20 and YSize
             // 10 give a 60 by 30 image, and position 5,7 is placed at 15,21.
-            var myBitmap = new GKpictureBox
+            var pictureBox = new GKpictureBox
             {
                 Name = field.VariableName,
                 Location = FieldManager.getLocation(field),
@@ -398,33 +398,33 @@ namespace BelteNia
             {
                 // Preview codes are rendered with placeholder content, since real values are known
                 // only at print time.
-                myBitmap.Image = RenderManager.RenderDatamatrix(myBitmap, "example");
+                pictureBox.Image = RenderManager.RenderDatamatrix(pictureBox, "example");
             }
             else if (field.FieldContent.CodeType.Equals(CodeType.Code128))
             {
-                myBitmap.Image = RenderManager.Render128code(myBitmap, "example");
+                pictureBox.Image = RenderManager.Render128code(pictureBox, "example");
             }
             else if (field.FieldContent.CodeType.Equals(CodeType.QrCode))
             {
-                myBitmap.Image =RenderManager.RenderQrCode(myBitmap, "example");
+                pictureBox.Image =RenderManager.RenderQrCode(pictureBox, "example");
             }
             else if (field.FieldContent.CodeType.Equals(CodeType.ITF25))
             {
-                myBitmap.Image = RenderManager.RenderItf25code(myBitmap, "example");
+                pictureBox.Image = RenderManager.RenderItf25code(pictureBox, "example");
             }
 
             // If the orientation text does not parse, the angle stays 0.
             int.TryParse(BusinessLogicUtils.getOrientation(field.FieldRender.Orientation), out var orientation);
-            myBitmap.RotateAngle = orientation;
+            pictureBox.RotateAngle = orientation;
             // Rotation is applied before placing the control so the location is computed on the
             // rotated bounds.
-            myBitmap.CheckRotation();
-            myBitmap.CalculateLocationPreview(field.FieldRender.XPosition * 3, field.FieldRender.YPosition * 3);
+            pictureBox.CheckRotation();
+            pictureBox.CalculateLocationPreview(field.FieldRender.XPosition * 3, field.FieldRender.YPosition * 3);
 
-            myBitmap.MouseDown += PictureBoxMouseDown;
-            myBitmap.MouseMove += PictureBoxMouseMove;
-            myBitmap.MouseUp += PictureBoxMouseUp;
-            panelLayout.Controls.Add(myBitmap);
+            pictureBox.MouseDown += PictureBoxMouseDown;
+            pictureBox.MouseMove += PictureBoxMouseMove;
+            pictureBox.MouseUp += PictureBoxMouseUp;
+            panelLayout.Controls.Add(pictureBox);
 
         }
         private void CreateLabelFromField(Field field)
@@ -463,9 +463,9 @@ namespace BelteNia
                 var ctrl = panelLayout.Controls.Find(field.VariableName, true);
                 if (field.FieldType == FieldType.Text)
                 {
-                    var myTextBox = (GKlabel)ctrl.FirstOrDefault();
-                    panelLayout.Controls.Remove(myTextBox);
-                    myTextBox.Dispose();
+                    var label = (GKlabel)ctrl.FirstOrDefault();
+                    panelLayout.Controls.Remove(label);
+                    label.Dispose();
                 }
                 else if (field.FieldType == FieldType.Code)
                 {
@@ -603,9 +603,9 @@ namespace BelteNia
                 {
                     try
                     {
-                        var cb = panelLayout.Controls.Find(selectionName, true).FirstOrDefault() as GKpictureBox;
-                        cb.BorderStyle = BorderStyle.None;
-                        cb.ForeColor = Color.Black;
+                        var pictureBox = panelLayout.Controls.Find(selectionName, true).FirstOrDefault() as GKpictureBox;
+                        pictureBox.BorderStyle = BorderStyle.None;
+                        pictureBox.ForeColor = Color.Black;
                     }
                     catch { }
                 }

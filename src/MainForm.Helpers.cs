@@ -302,7 +302,7 @@ namespace BelteNia
                 {
                     // Split treats every character of the delimiter as its own separator. With
                     // ";|", the scan "a;b|c" gives three pieces.
-                    string[] scanner = scannerText.Split(fieldManager.Layout.Delimiter.ToCharArray());
+                    string[] pieces = scannerText.Split(fieldManager.Layout.Delimiter.ToCharArray());
 
                     // If there are fewer pieces than ScannerList entries, the indexing throws at
                     // the first missing piece. Boxes filled before that point keep their new text,
@@ -310,10 +310,10 @@ namespace BelteNia
                     for (int i = 0; i < fieldManager.Layout.ScannerList.Count(); i++)
                     {
                         Control[] cs = tableLabel.Controls.Find("textBoxLabel" + fieldManager.Layout.ScannerList.ElementAt(i), true);
-                        MetroTextBox t = (MetroTextBox)cs.FirstOrDefault();
+                        MetroTextBox textBox = (MetroTextBox)cs.FirstOrDefault();
                         // A blank scanner slot names no box, and its piece is skipped.
-                        if (t != null)
-                            t.Text = scanner[i];
+                        if (textBox != null)
+                            textBox.Text = pieces[i];
                     }
                 }
                 catch
@@ -333,15 +333,15 @@ namespace BelteNia
             {
                 try
                 {
-                    string[] scanner = scannerText.Split(fieldManager.Layout.Delimiter.ToCharArray());
+                    string[] pieces = scannerText.Split(fieldManager.Layout.Delimiter.ToCharArray());
 
                     for (int i = 0; i < fieldManager.Layout.ScannerList.Count(); i++)
                     {
                         Control[] cs = tableLineProtocol.Controls.Find("textBoxLabel" + fieldManager.Layout.ScannerList.ElementAt(i), true);
-                        MetroTextBox t = (MetroTextBox)cs.FirstOrDefault();
+                        MetroTextBox textBox = (MetroTextBox)cs.FirstOrDefault();
                         // A blank scanner slot names no box, and its piece is skipped.
-                        if (t != null)
-                            t.Text = scanner[i];
+                        if (textBox != null)
+                            textBox.Text = pieces[i];
                     }
                 }
                 catch
@@ -532,9 +532,9 @@ namespace BelteNia
         /// </summary>
         private bool CheckName(String userAnswer)
         {
-            foreach (var layout in this.fieldManager.Layout.ProtocolList)
+            foreach (var protocol in this.fieldManager.Layout.ProtocolList)
             {
-                if (layout.ProtocolName.Equals(userAnswer))
+                if (protocol.ProtocolName.Equals(userAnswer))
                 {
                     return false;
                 }

@@ -107,7 +107,7 @@ namespace BelteNia
                     }
                 }
 
-                string temp1 = "";
+                string content = "";
 
                 PrintingField printingFieldCode = new PrintingField();
                 // The barcode fields are looked up by the fixed names "Code1" and "Code2". This
@@ -116,53 +116,53 @@ namespace BelteNia
 
                 if (printingFieldCode != null)
                 {
-                    Field fieldTemp1 = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode.VariableName));
+                    Field codeField = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode.VariableName));
 
                     // Each ContentList entry is either the variable name of a buffered field,
                     // which adds that field's content, or literal text, which is added as is. For
                     // example, with ["Lot", "-", "Serial"], Lot = "A1" and Serial = "07", the
                     // result is "A1-07". An entry naming another placeholder field that is not yet
                     // resolved adds "<Code>".
-                    foreach (string str in fieldTemp1.FieldContent.ContentList)
+                    foreach (string str in codeField.FieldContent.ContentList)
                     {
                         PrintingField printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
 
                         if (printingField != null)
                         {
-                            temp1 += printingField.Content;
+                            content += printingField.Content;
                         }
                         else
                         {
-                            temp1 += str;
+                            content += str;
                         }
                     }
-                    printingFieldCode.Content = temp1;
+                    printingFieldCode.Content = content;
                 }
 
                 // Reset so Code2 does not start with Code1's text.
-                temp1 = "";
+                content = "";
 
                 PrintingField printingFieldCode2 = new PrintingField();
                 printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
 
                 if (printingFieldCode2 != null)
                 {
-                    Field fieldTemp2 = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode2.VariableName));
+                    Field codeField = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode2.VariableName));
 
-                    foreach (string str in fieldTemp2.FieldContent.ContentList)
+                    foreach (string str in codeField.FieldContent.ContentList)
                     {
                         PrintingField printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
 
                         if (printingField != null)
                         {
-                            temp1 += printingField.Content;
+                            content += printingField.Content;
                         }
                         else
                         {
-                            temp1 += str;
+                            content += str;
                         }
                     }
-                    printingFieldCode2.Content = temp1;
+                    printingFieldCode2.Content = content;
                 }
 
                 // Concatenated text fields are resolved after Code1 and Code2, so they can include
@@ -176,7 +176,7 @@ namespace BelteNia
                         {
                             if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
                             {
-                                temp1 = "";
+                                content = "";
                                 PrintingField printingField = new PrintingField();
                                 printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
 
@@ -191,16 +191,16 @@ namespace BelteNia
 
                                         if (printingField2 != null)
                                         {
-                                            temp1 += printingField2.Content;
+                                            content += printingField2.Content;
                                         }
 
                                         else
                                         {
-                                            temp1 += str;
+                                            content += str;
                                         }
                                     }
                                 }
-                                printingField.Content = temp1;
+                                printingField.Content = content;
                             }
                         }
                     }
@@ -389,7 +389,7 @@ namespace BelteNia
                 tableLayoutPrintingCopies.Visible = true;
                 checkBoxPrintingReverse.Visible = false;
 
-                selectedPrintingProtcolIndex = comboBoxProtocol.SelectedIndex;
+                selectedPrintingProtocolIndex = comboBoxProtocol.SelectedIndex;
             }
             else if (lastTabIndex == 2)
             {
@@ -425,7 +425,7 @@ namespace BelteNia
                 try
                 {
                     // Loading errors are swallowed, so the tab still opens.
-                    LoadProtocolPrinting(selectedPrintingProtcolIndex);
+                    LoadProtocolPrinting(selectedPrintingProtocolIndex);
                 }
                 catch
                 {
@@ -674,9 +674,9 @@ namespace BelteNia
                 Control[] controlValue = this.Controls.Find("textBox" + field.VariableName, true);
 
                 // This throws if no "textBox" control exists for the selected field.
-                MetroTextBox temp = (MetroTextBox)controlValue.FirstOrDefault();
+                MetroTextBox editBox = (MetroTextBox)controlValue.FirstOrDefault();
 
-                temp.Text = metroTextBox.Text;
+                editBox.Text = metroTextBox.Text;
 
                 if (field.FieldType.Equals(FieldType.Text))
                 {
@@ -694,9 +694,9 @@ namespace BelteNia
 
             Control[] controlValue = this.Controls.Find("textBox" + field.VariableName, true);
 
-            MetroTextBox temp = (MetroTextBox)controlValue.FirstOrDefault();
+            MetroTextBox editBox = (MetroTextBox)controlValue.FirstOrDefault();
 
-            temp.Text = metroTextBox.Text;
+            editBox.Text = metroTextBox.Text;
 
             if (field.FieldType.Equals(FieldType.Text))
             {

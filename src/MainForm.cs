@@ -23,7 +23,7 @@ namespace BelteNia
         private Datalayer.Settings settings = new Datalayer.Settings();
         private PrintingSettings printingSettings = new PrintingSettings();
         private int loaderMode;
-        public int selectedPrintingProtcolIndex;
+        public int selectedPrintingProtocolIndex;
         public FieldManager fieldManager = new FieldManager();
         private string selectionName = "";
         private Datalayer.Field currentField = new Datalayer.Field();
@@ -274,7 +274,7 @@ namespace BelteNia
         {
             // The Cartridge columns have to exist before any field columns are inserted at index
             // 1, so the grids are set up before the field loop.
-            IntializeDatagrid();
+            InitializeDatagrid();
             foreach (Datalayer.Field field in fieldManager.Layout.Fields)
             {
                 if (field.FieldType.Equals(FieldType.Text))
@@ -318,7 +318,7 @@ namespace BelteNia
         /// The edit grid ends up with Cartridge, any field columns, then an unlabeled button column
         /// 30 wide; the preview grid gets a text-only Cartridge column.
         /// </summary>
-        private void IntializeDatagrid()
+        private void InitializeDatagrid()
         {
             DataGridViewButtonColumn editButtonColumn = new DataGridViewButtonColumn();
             editButtonColumn.Width = 30;

@@ -272,13 +272,13 @@ namespace BelteNia.BusinessLogic
 
             // Same numbering rule as texts: "Code" is also four characters, so Substring(4) yields
             // the number.
-            Field lastText = (from x in Layout.Fields where x.FieldType == FieldType.Code select x).LastOrDefault();
+            Field lastCode = (from x in Layout.Fields where x.FieldType == FieldType.Code select x).LastOrDefault();
 
-            if (lastText != null)
+            if (lastCode != null)
             {
-                field.LabelName = "Code" + (int.Parse(lastText.VariableName.Substring(4)) + 1);
-                field.VariableName = "Code" + (int.Parse(lastText.VariableName.Substring(4)) + 1);
-                field.Position = (int.Parse(lastText.VariableName.Substring(4)) + 1);
+                field.LabelName = "Code" + (int.Parse(lastCode.VariableName.Substring(4)) + 1);
+                field.VariableName = "Code" + (int.Parse(lastCode.VariableName.Substring(4)) + 1);
+                field.Position = (int.Parse(lastCode.VariableName.Substring(4)) + 1);
             }
             else
             {

@@ -18,14 +18,14 @@ namespace BelteNia.Datalayer{
             // Measures NewText rather than Text, so the base label's own Text plays no part in the
             // rotated drawing.
             Size text = MeasureText(NewText, Font);
-            Brush brush1 = new SolidBrush(ForeColor);
+            Brush brush = new SolidBrush(ForeColor);
             if (RotateAngle.Equals(90))
             {
                 // After a 90 degree turn the text grows toward negative x, so the origin shifts
                 // right by the text height first.
                 e.Graphics.TranslateTransform(text.Height, 0);
                 e.Graphics.RotateTransform(RotateAngle);
-                e.Graphics.DrawString(NewText, Font, brush1, new RectangleF(0, 0, text.Width, text.Height));
+                e.Graphics.DrawString(NewText, Font, brush, new RectangleF(0, 0, text.Width, text.Height));
             }
             else if (RotateAngle.Equals(180))
             {
@@ -33,7 +33,7 @@ namespace BelteNia.Datalayer{
                 // text inside the control.
                 e.Graphics.TranslateTransform(text.Width, text.Height);
                 e.Graphics.RotateTransform(RotateAngle);
-                e.Graphics.DrawString(NewText, Font, brush1, new RectangleF(0, 0, text.Width, text.Height));
+                e.Graphics.DrawString(NewText, Font, brush, new RectangleF(0, 0, text.Width, text.Height));
             }
             else if (RotateAngle.Equals(270))
             {
@@ -41,15 +41,15 @@ namespace BelteNia.Datalayer{
                 // width.
                 e.Graphics.TranslateTransform(0, text.Width);
                 e.Graphics.RotateTransform(RotateAngle);
-                e.Graphics.DrawString(NewText, Font, brush1, new RectangleF(0, 0, text.Width, text.Height));
+                e.Graphics.DrawString(NewText, Font, brush, new RectangleF(0, 0, text.Width, text.Height));
             }
             else if (RotateAngle.Equals(0))
             {
                 e.Graphics.TranslateTransform(0, 0);
                 e.Graphics.RotateTransform(RotateAngle);
-                e.Graphics.DrawString(NewText, Font, brush1, new RectangleF(0, 0, text.Width, text.Height));
+                e.Graphics.DrawString(NewText, Font, brush, new RectangleF(0, 0, text.Width, text.Height));
             }
-            brush1.Dispose();
+            brush.Dispose();
             // Resetting before base.OnPaint keeps the base drawing unrotated.
             e.Graphics.ResetTransform();
             base.OnPaint(e);
