@@ -41,7 +41,6 @@ namespace BelteNia
             processInfo.WindowStyle = ProcessWindowStyle.Hidden;
             processInfo.CreateNoWindow = true;
 
-            string result = "";
             string output = "";
             bool driverResult = false;
 
@@ -51,9 +50,8 @@ namespace BelteNia
                 {
                     using (StreamReader reader = process.StandardOutput)
                     {
-                        result = reader.ReadToEnd();
-                        output = result;
-                        MessageBox.Show(result);
+                        output = reader.ReadToEnd();
+                        MessageBox.Show(output);
                         // Takes the first two numbers that follow a colon and spaces at line ends
                         // in the pnputil report.
                         Match match = Regex.Match(output, ".+: +([0-9]+)[\r\n].+: +([0-9]+)[\r\n ]+", RegexOptions.Singleline);

@@ -83,8 +83,6 @@ namespace BelteNia
 
                 tableEditor.Controls.Remove(textBox);
 
-                foundControls = this.Controls.Find("textLabel" + fieldToRemove.VariableName, true);
-
                 foundControls = this.Controls.Find("buttonEdit" + fieldToRemove.VariableName, true);
                 MetroButton buttonEdit = (MetroButton) foundControls.FirstOrDefault();
 
@@ -252,7 +250,6 @@ namespace BelteNia
 
         private void DragMouseUp(object sender, MouseEventArgs e)
         {
-            MetroButton draggingElement = (MetroButton)sender;
         }
 
         private void textBoxPositioning_KeyDown(object sender, KeyEventArgs e)

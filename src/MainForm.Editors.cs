@@ -168,8 +168,7 @@ namespace BelteNia
 
         private void comboBoxProtocol_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            int index = comboBoxProtocol.SelectedIndex;
-            LoadProtocolPrinting(index);
+            LoadProtocolPrinting(comboBoxProtocol.SelectedIndex);
         }
 
         private void buttonProtocolSave_Click(object sender, EventArgs e)
@@ -183,19 +182,16 @@ namespace BelteNia
             // since loading replaces the edited rows.
             if (protocolsModifiedFlag)
             {
-                if (protocolsModifiedFlag)
+                var res = MessageBox.Show("Do you want to save the protocol?", "Warning", MessageBoxButtons.YesNo);
+                if (res == DialogResult.Yes)
                 {
-                    var res = MessageBox.Show("Do you want to save the protocol?", "Warning", MessageBoxButtons.YesNo);
-                    if (res == DialogResult.Yes)
-                    {
-                        SaveProtocol();
-                    }
-                    else if (res == DialogResult.No)
-                    {
-                        // Answering No discards the pending changes by clearing the flag; the
-                        // edits are lost when the new protocol loads.
-                        protocolsModifiedFlag = false;
-                    }
+                    SaveProtocol();
+                }
+                else if (res == DialogResult.No)
+                {
+                    // Answering No discards the pending changes by clearing the flag; the
+                    // edits are lost when the new protocol loads.
+                    protocolsModifiedFlag = false;
                 }
             }
             ValueSelectedProtocol = comboBoxProtocolEdit.SelectedValue;
@@ -212,10 +208,9 @@ namespace BelteNia
                 var res = MessageBox.Show("Are you sure to delete this printing protocol?", "Confirm Delete", MessageBoxButtons.YesNo);
                 if (res == DialogResult.Yes)
                 {
-                    Protocol protocol = new Protocol();
                     // The protocol is matched by name, which relies on protocol names being
                     // unique, as CheckName enforces on add and rename.
-                    protocol = fieldManager.Layout.ProtocolList
+                    Protocol protocol = fieldManager.Layout.ProtocolList
                         .Where(x => x.ProtocolName.Equals(comboBoxProtocolEdit.SelectedValue))
                         .FirstOrDefault();
                     fieldManager.Layout.ProtocolList.Remove(protocol);
@@ -247,8 +242,7 @@ namespace BelteNia
             {
                 if (!(comboBoxProtocolEdit.SelectedIndex == -1))
                 {
-                    Protocol protocol = new Protocol();
-                    protocol = fieldManager.Layout.ProtocolList
+                    Protocol protocol = fieldManager.Layout.ProtocolList
                         .Where(x => x.ProtocolName.Equals(comboBoxProtocolEdit.SelectedValue))
                         .FirstOrDefault();
                     // The current name is offered as the default text; an unchanged name goes
@@ -486,7 +480,7 @@ namespace BelteNia
         {
             try
             {
-                Field field = new Field();
+                Field field;
                 // Text field variable names start with "Text"; any other name is treated as a code
                 // picture box.
                 if (selectionName.StartsWith("Text"))

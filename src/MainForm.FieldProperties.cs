@@ -135,7 +135,7 @@ namespace BelteNia
         /// </summary>
         private void SelectField(String selectedName)
         {
-            Field selectedField = new Field();
+            Field selectedField;
 
             if (selectedName.StartsWith("Text"))
             {
@@ -218,14 +218,14 @@ namespace BelteNia
             this.checkBoxZeroPadding.Visible = false;
             this.labelDisplayText.Visible = false;
             this.textBoxDisplayText.Visible = false;
-            this.panelList.Visible = false; ;
+            this.panelList.Visible = false;
             if (currentField.FieldType.Equals(FieldType.Text))
             {
                 this.textBoxSizeX.Visible = false;
                 this.textBoxSizeY.Visible = false;
                 this.metroLabelXsize.Visible = false;
                 this.metroLabelYsize.Visible = false;
-                this.gridFunctionList.Visible = false; ;
+                this.gridFunctionList.Visible = false;
                 this.checkBoxHidden.Visible = true;
                 this.metroLabelCompression.Visible = false;
                 this.comboBoxCompressionFactor.Visible = false;
@@ -383,7 +383,7 @@ namespace BelteNia
                 // Layout controls are named after the field's VariableName, which is how the
                 // preview control is found.
                 var controls = panelLayout.Controls.Find(field.VariableName, true);
-                GKpictureBox selectedcode = ((GKpictureBox)controls.FirstOrDefault());
+                GKpictureBox selectedcode = (GKpictureBox)controls.FirstOrDefault();
                 switch (comboBoxContentType.SelectedIndex)
                 {
 

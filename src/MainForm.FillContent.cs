@@ -23,9 +23,7 @@ namespace BelteNia
                 {
                     if (field.FieldContent.TextType.Equals(TextType.PromptText))
                     {
-                        var list = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                        var mtb = (MetroFramework.Controls.MetroTextBox)list.FirstOrDefault();
-                        text = mtb.Text.ToString();
+                        text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.StaticText))
                     {
@@ -33,8 +31,8 @@ namespace BelteNia
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.TextList))
                     {
-                        var mcb = (MetroFramework.Controls.MetroComboBox)tableLabel.Controls.Find("comboBoxLabel" + field.VariableName, true).FirstOrDefault();
-                        text = mcb.SelectedValue.ToString();
+                        var comboBox = (MetroFramework.Controls.MetroComboBox)tableLabel.Controls.Find("comboBoxLabel" + field.VariableName, true).FirstOrDefault();
+                        text = comboBox.SelectedValue.ToString();
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.Date))
                     {
@@ -42,9 +40,7 @@ namespace BelteNia
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.IncrementingLetter))
                     {
-                        var list = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                        var mtb = list.FirstOrDefault();
-                        text = mtb.Text;
+                        text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
 
                         CounterObject counterObject = new CounterObject();
                         counterObject.IsLetter = true;
@@ -53,9 +49,7 @@ namespace BelteNia
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.NumberRange))
                     {
-                        var list = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                        var mtb = list.FirstOrDefault();
-                        text = mtb.Text;
+                        text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
 
                         CounterObject counterObject = new CounterObject();
                         counterObject.IsLetter = false;
@@ -70,9 +64,7 @@ namespace BelteNia
                     }
                     else
                     {
-                        var list = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                        var mtb = list.FirstOrDefault();
-                        text = mtb.Text;
+                        text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
                     }
                     bufferPrintingFields.Add(new PrintingField { VariableName = field.VariableName, Content = text});
                 }
@@ -103,22 +95,18 @@ namespace BelteNia
             List<RangeObject> rangeObjects = new List<RangeObject>();
             foreach (var counter in counterObjects.ToList())
             {
-                NumericUpDown numericUpDownTemp = (NumericUpDown)Controls.Find("numericUpDown" + counter.VariableName, true).FirstOrDefault();
-                MetroFramework.Controls.MetroTextBox metroTextBoxTemp = (MetroFramework.Controls.MetroTextBox)Controls.Find("textBoxLabel" + counter.VariableName, true).FirstOrDefault();
-                try
+                NumericUpDown numericUpDown = (NumericUpDown)Controls.Find("numericUpDown" + counter.VariableName, true).FirstOrDefault();
+                MetroFramework.Controls.MetroTextBox textBox = (MetroFramework.Controls.MetroTextBox)Controls.Find("textBoxLabel" + counter.VariableName, true).FirstOrDefault();
+                if (!counter.IsLetter)
                 {
-                    if (!counter.IsLetter)
-                    {
-                        if (metroTextBoxTemp.Text.Equals("")) { counterObjects.Remove(counter); continue; }
-                        rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDownTemp.Value), StartingElement = int.Parse(metroTextBoxTemp.Text) });
-                    }
-                    else
-                    {
-                        if (metroTextBoxTemp.Text.Equals("")) { counterObjects.Remove(counter); continue; }
-                        rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDownTemp.Value), StartingElement = GenericFunctions.AddColFromLetter(metroTextBoxTemp.Text) });
-                    }
+                    if (textBox.Text.Equals("")) { counterObjects.Remove(counter); continue; }
+                    rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDown.Value), StartingElement = int.Parse(textBox.Text) });
                 }
-                catch { throw; }
+                else
+                {
+                    if (textBox.Text.Equals("")) { counterObjects.Remove(counter); continue; }
+                    rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDown.Value), StartingElement = GenericFunctions.AddColFromLetter(textBox.Text) });
+                }
             }
             var list1 = new List<int>();
             var list2 = new List<int>();
@@ -158,8 +146,7 @@ namespace BelteNia
             {
                 //"L1 Code1 + L1 Code2" -> get value of the two code variables, put them in one string
                 string content = "";
-                var printingFieldCode = new PrintingField();
-                printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
+                var printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
                 if(printingFieldCode != null)
                 {
                     var field = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode.VariableName));
@@ -178,8 +165,7 @@ namespace BelteNia
                     printingFieldCode.Content = content;
                 }
                 content = "";
-                var printingFieldCode2 = new PrintingField();
-                printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
+                var printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
                 if (printingFieldCode2 != null)
                 {
                     var field = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode2.VariableName));
@@ -205,13 +191,12 @@ namespace BelteNia
                         {
                             if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
                             {
-                                var printingField = new PrintingField();
-                                printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
-                                var fieldTemp = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingField.VariableName));
+                                var printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
+                                var concatenatedField = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingField.VariableName));
                                 content = "";
-                                if (fieldTemp.FieldContent.ContentList != null)
+                                if (concatenatedField.FieldContent.ContentList != null)
                                 {
-                                    foreach (var str in fieldTemp.FieldContent.ContentList)
+                                    foreach (var str in concatenatedField.FieldContent.ContentList)
                                     {
                                         var printingField2 = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
                                         if (printingField2 != null)
@@ -274,8 +259,7 @@ namespace BelteNia
                 }
                 //Fill out text of the code fields
                 var content = "";
-                var printingFieldCode = new PrintingField();
-                printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
+                var printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
                 if (printingFieldCode != null)
                 {
                     var field = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode.VariableName));
@@ -294,8 +278,7 @@ namespace BelteNia
                     printingFieldCode.Content = content;
                 }
                 content = "";
-                var printingFieldCode2 = new PrintingField();
-                printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
+                var printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
                 if (printingFieldCode2 != null)
                 {
                     var field = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingFieldCode2.VariableName));
@@ -321,13 +304,12 @@ namespace BelteNia
                         {
                             if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
                             {
-                                var printingField = new PrintingField();
-                                printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
-                                var fieldTemp = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingField.VariableName));
+                                var printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
+                                var concatenatedField = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingField.VariableName));
                                 content = "";
-                                if (fieldTemp.FieldContent.ContentList != null)
+                                if (concatenatedField.FieldContent.ContentList != null)
                                 {
-                                    foreach (var str in fieldTemp.FieldContent.ContentList)
+                                    foreach (var str in concatenatedField.FieldContent.ContentList)
                                     {
                                         var printingField2 = bufferPrintingFields.Find(x => x.VariableName.Equals(str));
                                         if (printingField2 != null)
@@ -345,9 +327,9 @@ namespace BelteNia
                         }
                     }
                 }
-                PrintingLabel tempLabel = new PrintingLabel();
-                tempLabel.PrintingFieldList = ObjectCopier.Clone(bufferPrintingFields);
-                printingFieldList.Add(tempLabel);
+                PrintingLabel printingLabel = new PrintingLabel();
+                printingLabel.PrintingFieldList = ObjectCopier.Clone(bufferPrintingFields);
+                printingFieldList.Add(printingLabel);
             }
 
 

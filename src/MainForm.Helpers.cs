@@ -47,9 +47,7 @@ namespace BelteNia
                         // Prompt text is read from the matching "textBoxLabel" + VariableName
                         // control in the label table, so that control must exist for every prompt
                         // field.
-                        Control[] cs = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                        var c = cs.FirstOrDefault();
-                        text = c.Text;
+                        text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.StaticText))
                     {
@@ -70,24 +68,11 @@ namespace BelteNia
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.IncrementingLetter))
                     {
-                        Control[] cs = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                        var c = cs.FirstOrDefault();
-                        text = c.Text;
-
-                        CounterObject counterLetter = new CounterObject();
-                        counterLetter.IsLetter = true;
-                        counterLetter.VariableName = field.VariableName;
+                        text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.NumberRange))
                     {
-                        Control[] cs = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                        var c = cs.FirstOrDefault();
-                        text = c.Text;
-
-                        CounterObject counterLetter = new CounterObject();
-                        counterLetter.IsLetter = false;
-                        counterLetter.ZeroPadding = field.FieldRender.ZeroPadding;
-                        counterLetter.VariableName = field.VariableName;
+                        text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
                     }
                     else if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
                     {
@@ -99,9 +84,7 @@ namespace BelteNia
                     }
                     else
                     {
-                        Control[] cs = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                        var c = cs.FirstOrDefault();
-                        text = c.Text;
+                        text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
                     }
 
                     bufferPrintingFields.Add(new PrintingField { VariableName = field.VariableName, Content = text });
@@ -141,10 +124,9 @@ namespace BelteNia
 
             text = "";
 
-            var printingFieldCode = new PrintingField();
             // Only the variable names "Code1" and "Code2" are rendered as barcodes. A layout holds
             // at most these two.
-            printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
+            var printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
             if (printingFieldCode != null)
             {
                 Field codeField =
@@ -166,30 +148,25 @@ namespace BelteNia
                     }
                 }
                 // The picture box is found by the same name as the variable, "Code1".
-                var cs = panelLabel.Controls.Find("Code1", true);
-                GKpictureBox c = (GKpictureBox)cs.FirstOrDefault();
+                GKpictureBox pictureBox = (GKpictureBox)panelLabel.Controls.Find("Code1", true).FirstOrDefault();
 
                 // The CodeType of the field picks the renderer. Exactly one of these four branches
                 // applies, and a type outside these four leaves the old image in place.
-                if (fieldManager.Layout.Fields
-                        .Where(x => x.VariableName.Equals("Code1")).FirstOrDefault().FieldContent.CodeType.Equals(CodeType.Code128))
-                    c.Image = RenderManager.Render128code(c, text);
+                if (codeField.FieldContent.CodeType.Equals(CodeType.Code128))
+                    pictureBox.Image = RenderManager.Render128code(pictureBox, text);
 
-                if (fieldManager.Layout.Fields
-                        .Where(x => x.VariableName.Equals("Code1")).FirstOrDefault().FieldContent.CodeType.Equals(CodeType.Datamatrix))
-                    c.Image = RenderManager.RenderDatamatrix(c, text);
+                if (codeField.FieldContent.CodeType.Equals(CodeType.Datamatrix))
+                    pictureBox.Image = RenderManager.RenderDatamatrix(pictureBox, text);
 
-                if (fieldManager.Layout.Fields
-                        .Where(x => x.VariableName.Equals("Code1")).FirstOrDefault().FieldContent.CodeType.Equals(CodeType.QrCode))
-                    c.Image = RenderManager.RenderQrCode(c, text);
+                if (codeField.FieldContent.CodeType.Equals(CodeType.QrCode))
+                    pictureBox.Image = RenderManager.RenderQrCode(pictureBox, text);
 
-                if (fieldManager.Layout.Fields
-                        .Where(x => x.VariableName.Equals("Code1")).FirstOrDefault().FieldContent.CodeType.Equals(CodeType.ITF25))
-                    c.Image = RenderManager.RenderItf25code(c, text);
+                if (codeField.FieldContent.CodeType.Equals(CodeType.ITF25))
+                    pictureBox.Image = RenderManager.RenderItf25code(pictureBox, text);
 
                 // CheckRotation runs after the new image is set, so the rotation is applied to the
                 // freshly rendered barcode.
-                c.CheckRotation();
+                pictureBox.CheckRotation();
 
             }
 
@@ -198,8 +175,7 @@ namespace BelteNia
             // Code2.
             text = "";
 
-            var printingFieldCode2 = new PrintingField();
-            printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
+            var printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
             if (printingFieldCode2 != null)
             {
                 Field codeField =
@@ -222,26 +198,21 @@ namespace BelteNia
                         }
                     }
 
-                    var cs = panelLabel.Controls.Find("Code2", true);
-                    GKpictureBox c = (GKpictureBox)cs.FirstOrDefault();
+                    GKpictureBox pictureBox = (GKpictureBox)panelLabel.Controls.Find("Code2", true).FirstOrDefault();
 
-                    if (fieldManager.Layout.Fields
-                            .Where(x => x.VariableName.Equals("Code2")).FirstOrDefault().FieldContent.CodeType.Equals(CodeType.Code128))
-                        c.Image = RenderManager.Render128code(c, text);
+                    if (codeField.FieldContent.CodeType.Equals(CodeType.Code128))
+                        pictureBox.Image = RenderManager.Render128code(pictureBox, text);
 
-                    if (fieldManager.Layout.Fields
-                            .Where(x => x.VariableName.Equals("Code2")).FirstOrDefault().FieldContent.CodeType.Equals(CodeType.Datamatrix))
-                        c.Image = RenderManager.RenderDatamatrix(c, text);
+                    if (codeField.FieldContent.CodeType.Equals(CodeType.Datamatrix))
+                        pictureBox.Image = RenderManager.RenderDatamatrix(pictureBox, text);
 
-                    if (fieldManager.Layout.Fields
-                            .Where(x => x.VariableName.Equals("Code2")).FirstOrDefault().FieldContent.CodeType.Equals(CodeType.QrCode))
-                        c.Image = RenderManager.RenderQrCode(c, text);
+                    if (codeField.FieldContent.CodeType.Equals(CodeType.QrCode))
+                        pictureBox.Image = RenderManager.RenderQrCode(pictureBox, text);
 
-                    if (fieldManager.Layout.Fields
-                            .Where(x => x.VariableName.Equals("Code2")).FirstOrDefault().FieldContent.CodeType.Equals(CodeType.ITF25))
-                        c.Image = RenderManager.RenderItf25code(c, text);
+                    if (codeField.FieldContent.CodeType.Equals(CodeType.ITF25))
+                        pictureBox.Image = RenderManager.RenderItf25code(pictureBox, text);
 
-                    c.CheckRotation();
+                    pictureBox.CheckRotation();
                 }
             }
 
@@ -275,13 +246,12 @@ namespace BelteNia
                                         }
                                     }
 
-                                var cs = panelLabel.Controls.Find(field.VariableName, true);
-                                GKlabel t = (GKlabel)cs.FirstOrDefault();
-                                t.NewText = text;
+                                GKlabel label = (GKlabel)panelLabel.Controls.Find(field.VariableName, true).FirstOrDefault();
+                                label.NewText = text;
                                 // Layout positions are multiplied by 3 to place the text on the
                                 // larger preview panel. For example, an XPosition of 10 becomes
                                 // 30.
-                                t.CalculateLocationPreview(field.FieldRender.XPosition * 3, field.FieldRender.YPosition * 3);
+                                label.CalculateLocationPreview(field.FieldRender.XPosition * 3, field.FieldRender.YPosition * 3);
                             }
                         }
                     }
@@ -309,8 +279,7 @@ namespace BelteNia
                     // and the rest stay unchanged. Extra pieces are ignored.
                     for (int i = 0; i < fieldManager.Layout.ScannerList.Count(); i++)
                     {
-                        Control[] cs = tableLabel.Controls.Find("textBoxLabel" + fieldManager.Layout.ScannerList.ElementAt(i), true);
-                        MetroTextBox textBox = (MetroTextBox)cs.FirstOrDefault();
+                        MetroTextBox textBox = (MetroTextBox)tableLabel.Controls.Find("textBoxLabel" + fieldManager.Layout.ScannerList.ElementAt(i), true).FirstOrDefault();
                         // A blank scanner slot names no box, and its piece is skipped.
                         if (textBox != null)
                             textBox.Text = pieces[i];
@@ -337,8 +306,7 @@ namespace BelteNia
 
                     for (int i = 0; i < fieldManager.Layout.ScannerList.Count(); i++)
                     {
-                        Control[] cs = tableLineProtocol.Controls.Find("textBoxLabel" + fieldManager.Layout.ScannerList.ElementAt(i), true);
-                        MetroTextBox textBox = (MetroTextBox)cs.FirstOrDefault();
+                        MetroTextBox textBox = (MetroTextBox)tableLineProtocol.Controls.Find("textBoxLabel" + fieldManager.Layout.ScannerList.ElementAt(i), true).FirstOrDefault();
                         // A blank scanner slot names no box, and its piece is skipped.
                         if (textBox != null)
                             textBox.Text = pieces[i];
@@ -411,7 +379,7 @@ namespace BelteNia
                     row.HeaderCell.Value = "New slide";
                 }
                 // The last column is the remove button, and every row shows "X" on it.
-                row.Cells[(grid.Columns.Count) - 1].Value = "X";
+                row.Cells[grid.Columns.Count - 1].Value = "X";
             }
         }
 
@@ -421,16 +389,15 @@ namespace BelteNia
         /// </summary>
         public int FindIndexProtocol(String variableName)
         {
-            int index = -1;
-            foreach (DataGridViewColumn c in this.gridProtocolPrintingPreview.Columns)
+            foreach (DataGridViewColumn column in this.gridProtocolPrintingPreview.Columns)
             {
-                if (c.Tag.Equals(variableName))
+                if (column.Tag.Equals(variableName))
                 {
-                    return c.Index;
+                    return column.Index;
                 }
             }
 
-            return index;
+            return -1;
         }
 
         private void ResetFields()
@@ -548,9 +515,8 @@ namespace BelteNia
             // The chosen format is saved on the field first, and the layout label then shows the
             // current time in that format as a sample.
             currentField.FieldRender.DateFormat = this.comboBoxDateFormat.SelectedValue.ToString();
-            var cs = panelLayout.Controls.Find(currentField.VariableName, true);
-            GKlabel c = cs.FirstOrDefault() as GKlabel;
-            c.NewText = DateTime.Now.ToString(currentField.FieldRender.DateFormat);
+            GKlabel label = panelLayout.Controls.Find(currentField.VariableName, true).FirstOrDefault() as GKlabel;
+            label.NewText = DateTime.Now.ToString(currentField.FieldRender.DateFormat);
         }
 
         /// <summary>
@@ -630,7 +596,7 @@ namespace BelteNia
 
                         foreach (DataGridViewColumn col in this.gridProtocolEdit.Columns)
                         {
-                            DataGridViewCell c = this.gridProtocolEdit.Rows[row.Index].Cells[col.Index];
+                            DataGridViewCell cell = row.Cells[col.Index];
                             ProtocolField protocolField = new ProtocolField();
 
                             protocolField.IsEditableInProtocol = true;
@@ -641,12 +607,12 @@ namespace BelteNia
 
                                 if (col.Tag.ToString().Equals("Cartridge"))
                                 {
-                                    if (c.Value != null)
+                                    if (cell.Value != null)
                                     {
                                         CartridgeMode mode;
                                         // A value that does not parse leaves mode at the enum's
                                         // default value. An empty cell becomes Right.
-                                        Enum.TryParse(c.Value.ToString(), out mode);
+                                        Enum.TryParse(cell.Value.ToString(), out mode);
                                         protLabel.Mode = mode;
                                     }
                                     else
@@ -659,9 +625,9 @@ namespace BelteNia
                                 {
                                     protocolField.VariableName = col.Tag.ToString();
 
-                                    if (c.Value != null)
+                                    if (cell.Value != null)
                                     {
-                                        protocolField.Content = c.Value.ToString();
+                                        protocolField.Content = cell.Value.ToString();
                                         protLabel.ProtocolFields.Add(protocolField);
                                     }
                                     else

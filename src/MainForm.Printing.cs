@@ -77,9 +77,7 @@ namespace BelteNia
                         {
                             // Fallback for other text types: reads the matching "textBoxLabel"
                             // control on the label table. This throws if no such control exists.
-                            Control[] controlValue = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true);
-                            Control temp = controlValue.FirstOrDefault();
-                            code = temp.Text;
+                            code = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
                         }
 
                         bufferPrintingFields.Add(new PrintingField() { VariableName = field.VariableName, Content = code });
@@ -109,10 +107,9 @@ namespace BelteNia
 
                 string content = "";
 
-                PrintingField printingFieldCode = new PrintingField();
                 // The barcode fields are looked up by the fixed names "Code1" and "Code2". This
                 // matches the rule elsewhere that a layout holds at most two Code fields.
-                printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
+                PrintingField printingFieldCode = bufferPrintingFields.Find(x => x.VariableName.Equals("Code1"));
 
                 if (printingFieldCode != null)
                 {
@@ -142,8 +139,7 @@ namespace BelteNia
                 // Reset so Code2 does not start with Code1's text.
                 content = "";
 
-                PrintingField printingFieldCode2 = new PrintingField();
-                printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
+                PrintingField printingFieldCode2 = bufferPrintingFields.Find(x => x.VariableName.Equals("Code2"));
 
                 if (printingFieldCode2 != null)
                 {
@@ -177,8 +173,7 @@ namespace BelteNia
                             if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
                             {
                                 content = "";
-                                PrintingField printingField = new PrintingField();
-                                printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
+                                PrintingField printingField = bufferPrintingFields.Find(x => x.VariableName.Equals(field.VariableName));
 
                                 Field fieldToPrint = fieldManager.Layout.Fields.Find(x => x.VariableName.Equals(printingField.VariableName));
                                 // A concatenation with no ContentList ends up as an empty string,
@@ -643,10 +638,7 @@ namespace BelteNia
                 Field field = fieldManager.Layout.Fields.Where(x => x.VariableName.Equals(selectionName)).FirstOrDefault();
                 field.DisplayText = metroTextBox.Text;
 
-                // This lookup result is not used in this handler.
-                Control[] controlValue = this.Controls.Find("textBox" + field.VariableName, true);
-
-                GKlabel gKlabel = panelLayout.Controls.Find((selectionName), true).FirstOrDefault() as GKlabel;
+                GKlabel gKlabel = panelLayout.Controls.Find(selectionName, true).FirstOrDefault() as GKlabel;
                 gKlabel.NewText = metroTextBox.Text;
             }
         }
@@ -657,9 +649,7 @@ namespace BelteNia
             Field field = fieldManager.Layout.Fields.Where(x => x.VariableName.Equals(selectionName)).FirstOrDefault();
             field.DisplayText = metroTextBox.Text;
 
-            Control[] controlValue = this.Controls.Find("textBox" + field.VariableName, true);
-
-            GKlabel gKlabel = panelLayout.Controls.Find((selectionName), true).FirstOrDefault() as GKlabel;
+            GKlabel gKlabel = panelLayout.Controls.Find(selectionName, true).FirstOrDefault() as GKlabel;
             gKlabel.NewText = metroTextBox.Text;
         }
 
@@ -680,7 +670,7 @@ namespace BelteNia
 
                 if (field.FieldType.Equals(FieldType.Text))
                 {
-                    GKlabel gKlabel = panelLayout.Controls.Find((selectionName), true).FirstOrDefault() as GKlabel;
+                    GKlabel gKlabel = panelLayout.Controls.Find(selectionName, true).FirstOrDefault() as GKlabel;
                     gKlabel.NewText = metroTextBox.Text;
                 }
             }
@@ -700,7 +690,7 @@ namespace BelteNia
 
             if (field.FieldType.Equals(FieldType.Text))
             {
-                GKlabel gKlabel = panelLayout.Controls.Find((selectionName), true).FirstOrDefault() as GKlabel;
+                GKlabel gKlabel = panelLayout.Controls.Find(selectionName, true).FirstOrDefault() as GKlabel;
                 gKlabel.NewText = metroTextBox.Text;
             }
         }

@@ -170,7 +170,6 @@ namespace BelteNia
             if (field.FieldContent.CodeType.Equals(CodeType.Datamatrix))
             {
                 //for this type of code you need to define square dimensions
-                ptBarCode.ImageWidth = ptBarCode.ImageWidth;
                 // Height is set equal to width so the Data Matrix image is square; YSize is
                 // ignored for this code type.
                 ptBarCode.ImageHeight = ptBarCode.ImageWidth;
@@ -184,7 +183,6 @@ namespace BelteNia
             else if (field.FieldContent.CodeType.Equals(CodeType.QrCode))
             {
                 //for this type of code you need to define square dimensions
-                ptBarCode.ImageWidth = ptBarCode.ImageWidth;
                 ptBarCode.ImageHeight = ptBarCode.ImageWidth;
 
                 ptBarCode.Image = RenderManager.RenderQrCode(ptBarCode, field.LabelName);
@@ -225,23 +223,13 @@ namespace BelteNia
                         continue;
                     // An empty Content still writes an empty string, so every field column of the
                     // new row ends up with a value.
-                    if (protocolField.Content != "")
-                    {
-                        this.gridProtocolPrintingPreview.Rows[rowPosition].Cells[columnIndex].Value = protocolField.Content;
-                    }
-                    else
-                    {
-
-                        this.gridProtocolPrintingPreview.Rows[rowPosition].Cells[columnIndex].Value = "";
-                    }
-
-
+                    this.gridProtocolPrintingPreview.Rows[rowPosition].Cells[columnIndex].Value = protocolField.Content;
                 }
             }
         }
         private void LoadProtocolEdit(Protocol protocol)
         {
-            var tableColumn = new Field();
+            Field tableColumn;
 
             //clear grid
             this.gridProtocolEdit.Rows.Clear();
@@ -251,7 +239,7 @@ namespace BelteNia
             {
                 // Every editable check box is unticked first, so fields missing from the loaded
                 // protocol show as not editable.
-                if ((control as MetroCheckBox) is MetroCheckBox chkBox)
+                if (control is MetroCheckBox chkBox)
                 {
                     chkBox.Checked = false;
                 }
@@ -318,7 +306,7 @@ namespace BelteNia
                     {
                         foreach (var control in this.tableProtocolFieldsEdit.Controls)
                         {
-                            if ((control as MetroCheckBox) is MetroCheckBox chkBox)
+                            if (control is MetroCheckBox chkBox)
                             {
                                 // Substring(8) drops the first eight characters of the check box
                                 // name to get the variable name; a name shorter than eight

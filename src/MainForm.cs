@@ -223,9 +223,7 @@ namespace BelteNia
 
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 			var fileVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(assembly.Location);
-			string pn = fileVersion.FileVersion;
-
-			this.metroLabelVersion.Text = pn;
+			this.metroLabelVersion.Text = fileVersion.FileVersion;
             tabControl.SelectedIndex = 0;
             panelLayoutEdit.Visible = false;
             panelEditor.Visible = true;
@@ -492,7 +490,7 @@ namespace BelteNia
                 NumericUpDown numeric_Add = new NumericUpDown
                 {
                     Name = "numericUpDown" + field.VariableName,
-                    Text = 1.ToString(),
+                    Text = "1",
                     Value = 1,
                     Dock = DockStyle.Fill,
                     Anchor = AnchorStyles.Left,
@@ -536,7 +534,7 @@ namespace BelteNia
                 NumericUpDown numeric_Add = new NumericUpDown
                 {
                     Name = "numericUpDown" + field.VariableName,
-                    Text = 1.ToString(),
+                    Text = "1",
                     Value = 1,
                     Dock = DockStyle.Fill,
                     Anchor = AnchorStyles.Left,
@@ -620,7 +618,7 @@ namespace BelteNia
                 displayColumn.HeaderText = field.LabelName;
                 displayColumn.Tag = field.VariableName;
                 displayColumn.DataPropertyName = field.VariableName;
-                displayColumn.CellTemplate = new DataGridViewTextBoxCell(); ;
+                displayColumn.CellTemplate = new DataGridViewTextBoxCell();
 
                 gridProtocolEdit.Columns.Insert(1, displayColumn);
             }

@@ -46,7 +46,7 @@ namespace BelteNia.BusinessLogic
 
         public static Layout GetLayout(string path)
         {
-            return XMLSerialization.XmlFileDeSerialize<Layout>(@path);
+            return XMLSerialization.XmlFileDeSerialize<Layout>(path);
         }
         public void SaveLayout(string path)
         {
@@ -332,11 +332,11 @@ namespace BelteNia.BusinessLogic
             string tempPath = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorvaZa\\Valronix Duo Tools\\SlideLabelEdit.prn");
             // Pre-creating the file is redundant with StreamWriter(append: false), which creates
             // or truncates it anyway.
-            if (!File.Exists(@tempPath))
+            if (!File.Exists(tempPath))
             {
-                File.Create(@tempPath).Dispose();
+                File.Create(tempPath).Dispose();
             }
-            using (TextWriter tw = new StreamWriter(@tempPath, false))
+            using (TextWriter tw = new StreamWriter(tempPath, false))
             {
                 // The order matters: loader output, delay, direction, shift and clear are sent
                 // before any field is drawn.

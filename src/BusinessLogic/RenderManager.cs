@@ -43,14 +43,12 @@ namespace BelteNia.BusinessLogic{
 
             if (!string.IsNullOrEmpty(content))
             {
-                var bitmap = barcodeWriter.Write(content);
-                return bitmap;
+                return barcodeWriter.Write(content);
             }
             else
             {
                 // Empty content still renders a placeholder so the preview is never blank.
-                var bitmap = barcodeWriter.Write("datamatrix");
-                return bitmap;
+                return barcodeWriter.Write("datamatrix");
             }
         }
         public static Bitmap Render128code(GKpictureBox pictureBox, string content)
@@ -71,21 +69,18 @@ namespace BelteNia.BusinessLogic{
             {
                 try
                 {
-                    var bitmap = barcodeWriter.Write(content);
-                    return bitmap;
+                    return barcodeWriter.Write(content);
                 }
                 catch {
                     // Content the encoder rejects shows a placeholder instead of throwing to the
                     // caller.
-                    var bitmap = barcodeWriter.Write("null");
-                    return bitmap;
+                    return barcodeWriter.Write("null");
                 }
                 
             }
             else
             {
-                var bitmap = barcodeWriter.Write("datamatrix");
-                return bitmap;
+                return barcodeWriter.Write("datamatrix");
             }
         }
         public static Bitmap RenderDatamatrix(GKpictureBox pictureBox, string content)
@@ -110,20 +105,17 @@ namespace BelteNia.BusinessLogic{
             {
                 try
                 {
-                    var bitmap = barcodeWriter.Write(content);
-                    return bitmap;
+                    return barcodeWriter.Write(content);
                 }
                 catch
                 {
-                    var bitmap = barcodeWriter.Write("null");
-                    return bitmap;
+                    return barcodeWriter.Write("null");
                 }
 
             }
             else
             {
-                var bitmap = barcodeWriter.Write("datamatrix");
-                return bitmap;
+                return barcodeWriter.Write("datamatrix");
             }
         }
         public static Bitmap RenderItf25code(GKpictureBox pictureBox, string content)
@@ -146,22 +138,19 @@ namespace BelteNia.BusinessLogic{
             {
                 try
                 {
-                    var bitmap = barcodeWriter.Write(content);
-                    return bitmap;
+                    return barcodeWriter.Write(content);
                 }
                 catch
                 {
                     // Non-digit content of even length also fails in the encoder and falls back to
                     // "00".
-                    var bitmap = barcodeWriter.Write("00");
-                    return bitmap;
+                    return barcodeWriter.Write("00");
                 }
 
             }
             else
             {
-                var bitmap = barcodeWriter.Write("00");
-                return bitmap;
+                return barcodeWriter.Write("00");
             }
         }
     }

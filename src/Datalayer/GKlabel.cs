@@ -119,18 +119,18 @@ namespace BelteNia.Datalayer{
 
             if (RotateAngle.Equals(90))
             {
-                xOut = Location.X + (int)size.Height;
+                xOut = Location.X + size.Height;
                 yOut = Location.Y;
             }
             else if (RotateAngle.Equals(180))
             {
-                xOut = Location.X + (int)Math.Ceiling((double)size.Width);
-                yOut = Location.Y + (int)Math.Ceiling((double)size.Height);
+                xOut = Location.X + size.Width;
+                yOut = Location.Y + size.Height;
             }
             else if (RotateAngle.Equals(270))
             {
                 xOut = Location.X;
-                yOut = Location.Y + (int)Math.Ceiling((double)size.Width);
+                yOut = Location.Y + size.Width;
             }
             else if (RotateAngle.Equals(0))
             {
