@@ -120,21 +120,20 @@ namespace BelteNia
         #region DESIGNER
         private void tileLeft_Click(object sender, EventArgs e)
         {
-            // Cartridge codes passed on: 1 left, 2 both, 0 right, 3 manual.
-            SetTileCartridge(1);
+            SetTileCartridge((int)CartridgeMode.Left);
         }
 
         private void tileBoth_Click(object sender, EventArgs e)
         {
-            SetTileCartridge(2);
+            SetTileCartridge((int)CartridgeMode.Both);
         }
         private void tileRight_Click(object sender, EventArgs e)
         {
-            SetTileCartridge(0);
+            SetTileCartridge((int)CartridgeMode.Right);
         }
         private void tileManual_Click(object sender, EventArgs e)
         {
-            SetTileCartridge(3);
+            SetTileCartridge((int)CartridgeMode.Manual);
         }
         #endregion
 

@@ -233,20 +233,18 @@ namespace BelteNia
                 this.labelSize.Visible = true;
                 // The type is stored as soon as it is chosen, before the edit is confirmed.
                 field.FieldContent.TextType = (TextType)comboBoxContentType.SelectedIndex;
-                // The case numbers are combo box indices. They only line up with TextType while
-                // the item order is kept.
-                switch (comboBoxContentType.SelectedIndex)
+                switch (field.FieldContent.TextType)
                 {
                     
-                    case 0:
+                    case TextType.StaticText:
                         this.labelDisplayText.Visible = true;
                         this.textBoxDisplayText.Visible = true;
                         break;
-                    case 1:
+                    case TextType.PromptText:
                         this.labelDisplayText.Visible = true;
                         this.textBoxDisplayText.Visible = true;
                         break;
-                    case 2:
+                    case TextType.TextList:
                         this.panelList.Visible = true;
                         this.gridList.Visible = true;
                         // The grid is cleared and refilled from the stored list, so it never shows
@@ -263,10 +261,10 @@ namespace BelteNia
                         }
                         
                         break;
-                    case 5:
+                    case TextType.IncrementingLetter:
 
                         break;
-                    case 4:
+                    case TextType.NumberRange:
                         this.checkBoxZeroPadding.Visible = true;
                         if (field.FieldRender.ZeroPadding)
                         {
@@ -277,7 +275,7 @@ namespace BelteNia
                             this.checkBoxZeroPadding.Checked = false;
                         }
                         break;
-                    case 3:
+                    case TextType.Date:
                         this.labelDateFormat.Visible = true;
                         this.comboBoxDateFormat.Visible = true;
                         // Replacing the DataSource rebinds the list and resets the selection, so
@@ -293,7 +291,7 @@ namespace BelteNia
                         else this.comboBoxDateFormat.SelectedIndex = comboBoxDateFormat.FindStringExact(field.FieldRender.DateFormat);
 
                         break;
-                    case 6:
+                    case TextType.ConcatenateText:
                         this.panelList.Visible = true;
                         this.gridFunctionList.Visible = true;
                         this.comboBoxVariableNameGrid.Items.Clear();
@@ -384,10 +382,10 @@ namespace BelteNia
                 // preview control is found.
                 var controls = panelLayout.Controls.Find(field.VariableName, true);
                 GKpictureBox selectedcode = (GKpictureBox)controls.FirstOrDefault();
-                switch (comboBoxContentType.SelectedIndex)
+                switch (field.FieldContent.CodeType)
                 {
 
-                    case 0:
+                    case CodeType.Code128:
                         // Default sizes are applied only when the type was just changed.
                         // Reselecting a field keeps the sizes the user set. With the defaults, a
                         // Code 128 preview is 90 px high and 288 px wide.
@@ -409,7 +407,7 @@ namespace BelteNia
                         this.metroLabelCompression.Visible = false;
                         this.comboBoxCompressionFactor.Visible = false;
                         break;
-                    case 1:
+                    case CodeType.Datamatrix:
                         if (isComboBoxChanged)
                         {
                             // The square 48 default gives a 144 by 144 px preview.
@@ -428,7 +426,7 @@ namespace BelteNia
                         this.metroLabelCompression.Visible = true;
                         this.comboBoxCompressionFactor.Visible = true;
                         break;
-                    case 2:
+                    case CodeType.QrCode:
                         if (isComboBoxChanged)
                         {
                             // The square 63 default gives a 189 by 189 px preview.
@@ -445,7 +443,7 @@ namespace BelteNia
                         this.metroLabelCompression.Visible = true;
                         this.comboBoxCompressionFactor.Visible = true;
                         break;
-                    case 3:
+                    case CodeType.ITF25:
                         if (isComboBoxChanged)
                         {
                             this.textBoxSizeY.Text = "30";

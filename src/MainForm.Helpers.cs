@@ -520,35 +520,35 @@ namespace BelteNia
         }
 
         /// <summary>
-        /// Mode numbers are 0 right, 1 left, 2 both and 3 manual. Any other number leaves the tile
-        /// colours as they were but is still stored as loaderMode.
+        /// The mode number is a CartridgeMode value. Any other number leaves the tile colours as
+        /// they were but is still stored as loaderMode.
         /// </summary>
         private void SetTileCartridge(int numberCartridgeMode)
         {
             switch (numberCartridgeMode)
             {
-                case 0:
+                case (int)CartridgeMode.Right:
                     this.tileRight.Style = MetroFramework.MetroColorStyle.Blue;
                     this.tileLeft.Style = MetroFramework.MetroColorStyle.Silver;
                     this.tileBoth.Style = MetroFramework.MetroColorStyle.Silver;
                     this.tileManual.Style = MetroFramework.MetroColorStyle.Silver;
 
                     break;
-                case 1:
+                case (int)CartridgeMode.Left:
                     this.tileLeft.Style = MetroFramework.MetroColorStyle.Blue;
                     this.tileRight.Style = MetroFramework.MetroColorStyle.Silver;
                     this.tileBoth.Style = MetroFramework.MetroColorStyle.Silver;
                     this.tileManual.Style = MetroFramework.MetroColorStyle.Silver;
 
                     break;
-                case 2:
+                case (int)CartridgeMode.Both:
                     this.tileBoth.Style = MetroFramework.MetroColorStyle.Blue;
                     this.tileLeft.Style = MetroFramework.MetroColorStyle.Silver;
                     this.tileRight.Style = MetroFramework.MetroColorStyle.Silver;
                     this.tileManual.Style = MetroFramework.MetroColorStyle.Silver;
 
                     break;
-                case 3:
+                case (int)CartridgeMode.Manual:
                     this.tileBoth.Style = MetroFramework.MetroColorStyle.Silver;
                     this.tileLeft.Style = MetroFramework.MetroColorStyle.Silver;
                     this.tileRight.Style = MetroFramework.MetroColorStyle.Silver;

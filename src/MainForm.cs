@@ -246,7 +246,7 @@ namespace BelteNia
             RefreshProtocolComboBoxes();
             PopulateFields();
 
-            SetTileCartridge(2);
+            SetTileCartridge((int)CartridgeMode.Both);
         }
 
         private void CreateFields()
