@@ -314,13 +314,13 @@ namespace BelteNia
                     textBoxX.Text = (x / 3).ToString();
                     textBoxY.Text = (y / 3).ToString();
 
-                        Field editedField = fieldManager.Layout.Fields.Where(t => t.VariableName.Equals(selectionName)).FirstOrDefault();
-                        // Orientation is cast from the combo index, not parsed from its text, so
-                        // the order of comboBoxRotation items must match the FieldOrientation enum
-                        // order.
-                        editedField.FieldRender.Orientation = (FieldOrientation)comboBoxRotation.SelectedIndex;
-                        fieldManager.setLocation(labelSelected.Name, x/3, y/3);
-                    }
+                    Field editedField = fieldManager.Layout.Fields.Where(t => t.VariableName.Equals(selectionName)).FirstOrDefault();
+                    // Orientation is cast from the combo index, not parsed from its text, so
+                    // the order of comboBoxRotation items must match the FieldOrientation enum
+                    // order.
+                    editedField.FieldRender.Orientation = (FieldOrientation)comboBoxRotation.SelectedIndex;
+                    fieldManager.setLocation(labelSelected.Name, x/3, y/3);
+                }
 
                 else if (currentField.FieldType.Equals(FieldType.Code))
                 {
@@ -353,11 +353,11 @@ namespace BelteNia
                     textBoxY.Text = (y / 3).ToString();
 
                     codeSelected.Refresh();
-                            editedField.FieldRender.Orientation = (FieldOrientation)comboBoxRotation.SelectedIndex;
-                        }
-                        // Runs for both text and code fields, so the position typed into the X/Y
-                        // boxes after rotation is pushed back into the model.
-                        ConfirmEditPosition();
+                    editedField.FieldRender.Orientation = (FieldOrientation)comboBoxRotation.SelectedIndex;
+                }
+                // Runs for both text and code fields, so the position typed into the X/Y
+                // boxes after rotation is pushed back into the model.
+                ConfirmEditPosition();
             }
         }
 
