@@ -388,13 +388,13 @@ namespace BelteNia
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
 
-            saveFileDialog1.FileName = "newtemplate.slbl";
-            saveFileDialog1.Filter = "SLBL files (*.slbl)|*.slbl|All files (*.*)|*.*";
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            saveFileDialog.FileName = "newtemplate.slbl";
+            saveFileDialog.Filter = "SLBL files (*.slbl)|*.slbl|All files (*.*)|*.*";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                fieldManager.SaveLayout(System.IO.Path.GetFullPath(saveFileDialog1.FileName));
+                fieldManager.SaveLayout(System.IO.Path.GetFullPath(saveFileDialog.FileName));
 
             }
         }
@@ -406,15 +406,15 @@ namespace BelteNia
 
         private void buttonLoad_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            OpenFileDialog openFileDialog = new OpenFileDialog();
             
-            openFileDialog1.Filter = "SLBL files (*.slbl)|*.slbl|Config files (*.config)|*.config";
-            DialogResult result = openFileDialog1.ShowDialog(); // Show the dialog.
+            openFileDialog.Filter = "SLBL files (*.slbl)|*.slbl|Config files (*.config)|*.config";
+            DialogResult result = openFileDialog.ShowDialog(); // Show the dialog.
             if (result == DialogResult.OK) 
             {
                 // The file type is chosen by a substring of the name, not its extension, so a name
                 // containing ".slbl" anywhere is treated as a layout.
-                if (openFileDialog1.FileName.Contains(".slbl"))
+                if (openFileDialog.FileName.Contains(".slbl"))
                 {
 
                     // All editor rows and canvas controls of the current layout are removed before
@@ -443,13 +443,13 @@ namespace BelteNia
 
                     // Fields are rebuilt from the loaded layout, then the fields, protocols and
                     // scanner inputs are reset to match it.
-                    fieldManager.Layout = FieldManager.GetLayout(openFileDialog1.FileName);
+                    fieldManager.Layout = FieldManager.GetLayout(openFileDialog.FileName);
                     CreateFields();
                     ResetFields();
                     RefreshProtocolComboBoxes();
                     PopulateFields();
                 }
-                else if (openFileDialog1.FileName.Contains(".config"))
+                else if (openFileDialog.FileName.Contains(".config"))
                 {
                     DialogResult dialogResult = MessageBox.Show("Are you sure to overwrite the current default settings?", "Confirm Overwrite", MessageBoxButtons.YesNo);
                     if (dialogResult == DialogResult.Yes)
@@ -457,7 +457,7 @@ namespace BelteNia
                         // The chosen file overwrites Settings.config in the application data
                         // folder; printer settings and field settings are then reloaded from that
                         // copy.
-                        System.IO.File.Copy(openFileDialog1.FileName, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LorvaZa\\Valronix Duo Tools\\Settings.config", true);
+                        System.IO.File.Copy(openFileDialog.FileName, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LorvaZa\\Valronix Duo Tools\\Settings.config", true);
                         settings = Printing.GetPrintersSettings();
                         fieldManager.GetSettings();
                     }

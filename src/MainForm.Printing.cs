@@ -24,7 +24,7 @@ namespace BelteNia
         {
             // Reused across rows. Once a row contains a concatenated text field, fieldConcat stays
             // true for every later row as well.
-            String code = "";
+            String text = "";
             bool fieldConcat = false;
 
             foreach (DataGridViewRow row in gridProtocolPrintingPreview.Rows)
@@ -42,45 +42,45 @@ namespace BelteNia
                         {
                             // Prompted, list, incrementing and range values come from the protocol
                             // grid cell in the column named after the field's variable.
-                            code = (string)row.Cells[FindIndexProtocol(field.VariableName)].Value;
+                            text = (string)row.Cells[FindIndexProtocol(field.VariableName)].Value;
                         }
                         else if (field.FieldContent.TextType.Equals(TextType.StaticText))
                         {
-                            code = field.DisplayText;
+                            text = field.DisplayText;
                         }
                         else if (field.FieldContent.TextType.Equals(TextType.TextList))
                         {
-                            code = (string)row.Cells[FindIndexProtocol(field.VariableName)].Value;
+                            text = (string)row.Cells[FindIndexProtocol(field.VariableName)].Value;
                         }
                         else if (field.FieldContent.TextType.Equals(TextType.Date))
                         {
                             // The date is taken when the row is filled, not when the label is
                             // printed. All rows in one run therefore get the time of this pass.
-                            code = DateTime.Now.ToString(field.FieldRender.DateFormat);
+                            text = DateTime.Now.ToString(field.FieldRender.DateFormat);
                         }
                         else if (field.FieldContent.TextType.Equals(TextType.IncrementingLetter))
                         {
-                            code = (string)row.Cells[FindIndexProtocol(field.VariableName)].Value;
+                            text = (string)row.Cells[FindIndexProtocol(field.VariableName)].Value;
                         }
                         else if (field.FieldContent.TextType.Equals(TextType.NumberRange))
                         {
-                            code = (string)row.Cells[FindIndexProtocol(field.VariableName)].Value;
+                            text = (string)row.Cells[FindIndexProtocol(field.VariableName)].Value;
                         }
                         else if (field.FieldContent.TextType.Equals(TextType.ConcatenateText))
                         {
                             // Placeholder only. The real text is built in the concatenation pass
                             // below, after every other field of the row is in the buffer.
-                            code = "<Code>";
+                            text = "<Code>";
                             fieldConcat = true;
                         }
                         else
                         {
                             // Fallback for other text types: reads the matching "textBoxLabel"
                             // control on the label table. This throws if no such control exists.
-                            code = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
+                            text = tableLabel.Controls.Find("textBoxLabel" + field.VariableName, true).FirstOrDefault().Text;
                         }
 
-                        bufferPrintingFields.Add(new PrintingField() { VariableName = field.VariableName, Content = code });
+                        bufferPrintingFields.Add(new PrintingField() { VariableName = field.VariableName, Content = text });
                     }
                     else if (field.FieldType == FieldType.Code)
                     {

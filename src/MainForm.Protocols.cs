@@ -229,7 +229,7 @@ namespace BelteNia
         }
         private void LoadProtocolEdit(Protocol protocol)
         {
-            Field tableColumn;
+            Field layoutField;
 
             //clear grid
             this.gridProtocolEdit.Rows.Clear();
@@ -263,26 +263,26 @@ namespace BelteNia
 
                         foreach (var protocolField in protocolLabel.ProtocolFields)
                         {
-                            tableColumn = null;
+                            layoutField = null;
                             foreach (var field in this.fieldManager.Layout.Fields)
                             {
                                 if (field.VariableName.Equals(protocolField.VariableName))
                                 {
                                     // Only a layout field with a matching variable name is taken.
-                                    tableColumn = field;
+                                    layoutField = field;
                                     break;
                                 }
                             }
                             // A protocol field that no layout field matches has no column and is
                             // left out.
-                            if (tableColumn == null)
+                            if (layoutField == null)
                                 continue;
                             var columnIndex = BusinessLogicUtils.GetColumnIndexByName(this.gridProtocolEdit, protocolField.VariableName);
                             if (columnIndex == -1)
                             {
                                 DataGridViewComboBoxColumn column = new System.Windows.Forms.DataGridViewComboBoxColumn
                                 {
-                                    HeaderText = tableColumn.LabelName,
+                                    HeaderText = layoutField.LabelName,
                                     Tag = protocolField.VariableName,
                                     DataPropertyName = protocolField.VariableName,
                                     CellTemplate = new DataGridViewComboBoxCell()
@@ -292,7 +292,7 @@ namespace BelteNia
                                 this.gridProtocolEdit.Columns.Insert(1, column);
                                 // The data source is set after Insert, so the column is already
                                 // part of the grid when its combo list is bound.
-                                column.DataSource = tableColumn.FieldContent.ContentList;
+                                column.DataSource = layoutField.FieldContent.ContentList;
                                 columnIndex = BusinessLogicUtils.GetColumnIndexByName(this.gridProtocolEdit, protocolField.VariableName);
                             }
 
