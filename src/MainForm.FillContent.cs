@@ -91,7 +91,7 @@ namespace BelteNia
             //Get numberOfElements and starting elements
             // A counter whose box is empty is no counter and keeps its empty text, so each
             // remaining counter lines up with its range; a start that does not parse stops the
-            // print.
+            // print. While the counter box is unticked, each count is one.
             List<RangeObject> rangeObjects = new List<RangeObject>();
             foreach (var counter in counterObjects.ToList())
             {
@@ -100,12 +100,12 @@ namespace BelteNia
                 if (!counter.IsLetter)
                 {
                     if (textBox.Text.Equals("")) { counterObjects.Remove(counter); continue; }
-                    rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDown.Value), StartingElement = int.Parse(textBox.Text) });
+                    rangeObjects.Add(new RangeObject { NumberOfElements = numericUpDown.Enabled ? Convert.ToInt32(numericUpDown.Value) : 1, StartingElement = int.Parse(textBox.Text) });
                 }
                 else
                 {
                     if (textBox.Text.Equals("")) { counterObjects.Remove(counter); continue; }
-                    rangeObjects.Add(new RangeObject { NumberOfElements = Convert.ToInt32(numericUpDown.Value), StartingElement = GenericFunctions.AddColFromLetter(textBox.Text) });
+                    rangeObjects.Add(new RangeObject { NumberOfElements = numericUpDown.Enabled ? Convert.ToInt32(numericUpDown.Value) : 1, StartingElement = GenericFunctions.AddColFromLetter(textBox.Text) });
                 }
             }
             var list1 = new List<int>();

@@ -118,6 +118,11 @@ namespace BelteNia.Tests
                 TestApp.Find<CheckBox>(form, "checkBoxPrintingReverse").Checked = true;
                 TestApp.Find<Button>(form, "tilePrint").PerformClick();
                 Assert.Equal(new[] { "06B", "06A", "05B", "05A", "04B", "04A", "03B", "03A" }, Values(TestApp.Printed()));
+
+                File.Delete(TestApp.AppData("Valronix.prn"));
+                TestApp.Find<CheckBox>(form, "checkBoxText1").Checked = false;
+                TestApp.Find<Button>(form, "tilePrint").PerformClick();
+                Assert.Equal(new[] { "03A" }, Values(TestApp.Printed()));
             }
         }
 
