@@ -106,6 +106,7 @@ namespace BelteNia.Datalayer{
             {
                 Location = new Point(x, y);
             }
+            Invalidate();
         }
         /// <summary>
         /// Gives back the anchor point from the current Location. It measures as
